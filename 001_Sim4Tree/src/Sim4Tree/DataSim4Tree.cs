@@ -380,7 +380,7 @@ namespace Sim4Tree
                 {
                     // For the whole region or no region, every subregion is a candidate, so the
                     // full reference lists are copied instead of queried.
-                    if (regio.RegioType == Regio.RegioType_enum.Vlaanderen || regio.RegioType == Regio.RegioType_enum.Geen)
+                    if (regio.RegioType == Regio.RegioType_enum.Vlaanderen || regio.RegioType == Regio.RegioType_enum.NotSelected)
                     {
                         // Copies are taken so that later changes to the subregion lists do not
                         // affect the reference tables.
@@ -412,7 +412,7 @@ namespace Sim4Tree
             {
                 // For the whole forest or no region, zones and stands come from the single-forest
                 // tables; LoadForest_N2 must have run first or these tables are null.
-                if (regio.RegioType == Regio.RegioType_enum.HeelHetBos || regio.RegioType == Regio.RegioType_enum.Geen)
+                if (regio.RegioType == Regio.RegioType_enum.HeelHetBos || regio.RegioType == Regio.RegioType_enum.NotSelected)
                 {
                     mZone_SubRegion_DataTable = mZone_DataTable_1Forest.Copy();
                     mStand_SubRegion_DataTable = mStand_DataTable_1Forest.Copy();

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using Sim4Tree.Classes.Utils.Registratie;
 using Sim4Tree.Utils;
 using Sim4Tree.Database.Laden;
-using Sim4Tree.Classes.Parameters;
 
 namespace Sim4Tree
 {
@@ -89,7 +88,7 @@ namespace Sim4Tree
                 // Runs only on databases that have the pxl_nph column.
                 if (DataUtil.Instance.CheckColumnExistsInTable("pixel", "pxl_nph"))
                 {
-                    NPH.ClearPixelsAndList();
+                    Parameters.NPH.ClearPixelsAndList();
                 }
 
                 Application.DoEvents();

@@ -355,7 +355,7 @@ namespace Sim4Tree.Classes
         {
             List<int> scenarios_to_exclude = new List<int>();
 
-            if (Parameters.HoeCDB == Parameters.CDB_enum.Geen)
+            if (Parameters.HoeCDB == Parameters.CDB_enum.NietToegepast)
             {
                 return scenarios_to_exclude;
             }

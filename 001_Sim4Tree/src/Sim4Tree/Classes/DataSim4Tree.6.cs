@@ -366,9 +366,9 @@ namespace Sim4Tree.Classes
             }
 
             string query = "SELECT ";
-            // Selecteer without export adds no leading comma, so the selection list is appended
+            // NotSelected without export adds no leading comma, so the selection list is appended
             // directly after the alias "jaar".
-            if ((groepering != ResultsData_Groepering_enum.Selecteer) || use_for_export)
+            if ((groepering != ResultsData_Groepering_enum.NotSelected) || use_for_export)
             {
                 psm_selection_column_list = ", " + psm_selection_column_list;
             }

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Npgsql;
 using Sim4Tree.Classes.Utils.Controls;
 using Sim4Tree.Database.Laden;
-using Sim4Tree.Database.Verbinden;
 using Util_Library;
 
 namespace Sim4Tree.Classes

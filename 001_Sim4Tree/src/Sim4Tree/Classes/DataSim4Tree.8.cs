@@ -10,11 +10,6 @@ namespace Sim4Tree.Classes
 {
     public partial class DataSim4Tree
     {
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private static string SqlValue(string value)
         {
             if (value == null || value.Trim().Equals("null", StringComparison.OrdinalIgnoreCase))

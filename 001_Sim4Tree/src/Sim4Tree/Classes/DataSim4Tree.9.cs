@@ -13,6 +13,12 @@ namespace Sim4Tree.Classes
 
         #region "Enums"
 
+        public enum BeslissingsniveauType_enum
+        {
+            Vlaanderen = 1,
+            Bos = 2
+        }
+
         public enum ResultsData_Soort_enum
         {
             NotSelected = 0,

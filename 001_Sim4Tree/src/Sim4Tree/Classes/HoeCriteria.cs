@@ -136,7 +136,7 @@ namespace Sim4Tree.Classes
       {
         foreach (HoeCriterium criterium in mList)
         {
-          if (criterium.CriteriumFocus != DataSim4Tree.How_Criterium_Focus_enum.Alle_tijdstappen)
+          if (criterium.CriteriumFocus != DataSim4Tree.How_Criterium_Focus_enum.NotSelected)
           {
             return false;
           }

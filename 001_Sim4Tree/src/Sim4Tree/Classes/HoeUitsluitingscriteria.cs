@@ -84,7 +84,7 @@ namespace Sim4Tree.Classes
           {
             WelkeTijdstapString = "(op één van de tijdstappen)";
           }
-          else if (uitsluitingscriterium.WelkeTijdstap == HoeUitsluitingscriterium.WelkeTijdstap_enum.Einde)
+          else if (uitsluitingscriterium.WelkeTijdstap == HoeUitsluitingscriterium.WelkeTijdstap_enum.OpEindresultaat)
           {
             WelkeTijdstapString = "(op eindresultaat)";
           }
@@ -147,7 +147,7 @@ namespace Sim4Tree.Classes
         }
 
         string timestepCondition = "";
-        if (uitsluitingscriterium.WelkeTijdstap == HoeUitsluitingscriterium.WelkeTijdstap_enum.Einde)
+        if (uitsluitingscriterium.WelkeTijdstap == HoeUitsluitingscriterium.WelkeTijdstap_enum.OpEindresultaat)
         {
           // The final time step is read from the first selected scenario, which assumes all
           // selected scenarios share the same simulation length.

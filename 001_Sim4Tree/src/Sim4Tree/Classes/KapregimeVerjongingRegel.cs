@@ -265,7 +265,7 @@ namespace Sim4Tree.Classes
       int bedrijfstijdOpT0 = 0;
 
       if (mBedrijfstijd == null ||
-          mBedrijfstijd.BedrijfstijdType == Bedrijfstijd.BedrijfstijdType_enum.Niet_bekend ||
+          mBedrijfstijd.BedrijfstijdType == Bedrijfstijd.BedrijfstijdType_enum.NotSelected ||
           mBedrijfstijd.BedrijfstijdType == Bedrijfstijd.BedrijfstijdType_enum.Standaard)
       {
         bedrijfstijdOpT0 = mSpeciesStandaardBedrijfstijd;

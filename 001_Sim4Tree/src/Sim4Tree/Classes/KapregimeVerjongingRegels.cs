@@ -209,7 +209,7 @@ namespace Sim4Tree.Classes
             {
                 if (mList[regelIndex].SpeciesId == speciesId && mList[regelIndex].Verjonging != null)
                 {
-                    if (mList[regelIndex].Verjonging.VerjongingType == Verjonging.VerjongingType_enum.None || 
+                    if (mList[regelIndex].Verjonging.VerjongingType == Verjonging.VerjongingType_enum.NotSelected || 
                         mList[regelIndex].Verjonging.VerjongingType == Verjonging.VerjongingType_enum.Standaard)
                     {
                         return false;
@@ -417,9 +417,9 @@ namespace Sim4Tree.Classes
             soil_suitabilitiesOnThatPixel = new List<int>(listLength);
             soil_productivitiesOnThatPixel = new List<int>(listLength);
             if (priorityType == Verjonging.VerjongingMeerdereSoortenPrioriteit_enum.EnkelPrioriteit ||
-                priorityType == Verjonging.VerjongingMeerdereSoortenPrioriteit_enum.None)
+                priorityType == Verjonging.VerjongingMeerdereSoortenPrioriteit_enum.NotSelected)
             {
-#region EnkelPrioriteit / None
+#region EnkelPrioriteit / NotSelected
                 /// y_weight = SUM (prioriteit weging) * ruimtelijk weging
                 /// In geval van een priorityType == EnkelPrioriteit:
                 ///                    SUM(prioriteit weging) 
@@ -698,7 +698,7 @@ namespace Sim4Tree.Classes
             Verjonging verjonging = mList[index].Verjonging;
             /// Standaard of geen
             if (verjonging == null || 
-                verjonging.VerjongingType == Verjonging.VerjongingType_enum.None ||
+                verjonging.VerjongingType == Verjonging.VerjongingType_enum.NotSelected ||
                 verjonging.VerjongingType == Verjonging.VerjongingType_enum.Standaard)
             {
                 return mList[index].SpeciesId;

@@ -315,7 +315,7 @@ namespace Sim4Tree.Classes
 
                 // The base condition holds region and status. The species filter is added to it
                 // per element.
-                qry_base_condition = DataSim4Tree.Instance.PixelsGetFullCondition(Parameters.Beslissingsniveau, Parameters.Regio, Parameters.Statuut);
+                qry_base_condition = DataSim4Tree.Instance.PixelsGetFullCondition(Parameters.Beslissingsniveau, Parameters.Regio, Parameters.Statuut, false);
 
                 foreach (NPHelement element in mList)
                 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Util_Library;
 using Sim4Tree.Database.Verwijderen;
-using Sim4Tree.Database.Selecteren;
 
 namespace Sim4Tree.Forms
 {

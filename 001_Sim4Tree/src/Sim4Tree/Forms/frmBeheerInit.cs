@@ -338,11 +338,11 @@ namespace Sim4Tree.Forms {
             // status changed and no saved scenario was loaded, or when the NPH setting changed.
             // For a loaded scenario, the saved rules are kept.
             if ((Parameters.KapregimeVerjongingRegels == null) || (Parameters.Regio_Statuut_Model_Gewijzigd && !isGeladenScenario) || Parameters.NPH_Gewijzigd) {
-                Parameters.KapregimeVerjongingRegels = new KapregimeVerjongingRegels(standaard: true);
+                Parameters.KapregimeVerjongingRegels = new KapregimeVerjongingRegels(create_default_list: true);
             }
 
             if ((Parameters.BeheerToekomstRegels == null) || (Parameters.Regio_Statuut_Model_Gewijzigd && !isGeladenScenario) || Parameters.NPH_Gewijzigd) {
-                Parameters.BeheerToekomstRegels = new BeheerToekomstRegels(standaard: true);
+                Parameters.BeheerToekomstRegels = new BeheerToekomstRegels(create_default_list: true);
             }
 
             // The change flags are reset so that returning to this step keeps the user's edits.

@@ -208,7 +208,7 @@ namespace Sim4Tree.Forms
                             uxVerjongingAangepastRadioButton.Checked = (mSpeciesId == Bebossing.Instance.Bebossing_SpeciesId); // bebossing heeft indirect New
                         }
                         break;
-                    case Verjonging.VerjongingType_enum.Niets:
+                    case Verjonging.VerjongingType_enum.NotSelected:
                         {
                             uxVerjongingAangepastRadioButton.Checked = (mSpeciesId == Bebossing.Instance.Bebossing_SpeciesId); // bebossing heeft indirect New
                         }

@@ -15,10 +15,6 @@ namespace Sim4Tree.Forms
     /// </summary>
     public partial class frmBosBeheer : Form
     {
-
-        private static string KAPREGIME_VERJONGING; // --> historisch
-        private static string BEHEER_TOEKOMST; // --> toekomstig
-
         /// <summary>
         /// Controleer de informatie uit formulier m.b.t. beheer en leefttidskenmerken.
         /// </summary>

@@ -8,7 +8,7 @@ namespace Sim4Tree.Forms
         /// <summary>
         /// Key strings for the two management choices; keep spellings unchanged.
         /// </summary>
-        private static string KAPREGIME_VERJONGING = "KapregimeVerjonging";
-        private static string BEHEER_TOEKOMST = "BeheerToekomst";
+        private static string KAPREGIME_VERJONGING = "KapregimeVerjonging"; // --> historisch
+        private static string BEHEER_TOEKOMST = "BeheerToekomst"; // --> toekomstig
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Sim4Tree.Classes;
-using Sim4Tree.UtilSim4Tree;
 using Util_Library;
 
 namespace Sim4Tree.Forms

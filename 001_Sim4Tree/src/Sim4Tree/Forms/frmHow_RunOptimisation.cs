@@ -177,7 +177,7 @@ namespace Sim4Tree.Forms
                     __sql_update = __sql_update + Util.NL(1) + " FROM scenario_derived_data" + Util.NL(1);
 
                     String __expression = "";
-                    if (selected_criterium.CriteriumFocus != Classes.HoeCriterium.CriteriumFocusEnum.Geen)
+                    if (selected_criterium.CriteriumFocus != Classes.DataSim4Tree.How_Criterium_Focus_enum.NotSelected)
                         __expression = selected_criterium.CriteriumFocusWaardeCondition;
                     // The focus condition narrows only this criterium's aggregate.
                     // sddi_pixel_count in the INSERT stays unfiltered.

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Sim4Tree.Classes;
-using Sim4Tree.Forms.FormMethods;
 using Util_Library;
 
 namespace Sim4Tree.Forms

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Sim4Tree.Classes;
-using Sim4Tree.Classes.Grid;
 using Util_Library;
 
 

@@ -797,7 +797,7 @@ namespace Sim4Tree.Forms
 				uxSpeciesDerivativeTextBox.Clear();
 				// Species without their own records are listed under the species whose cost rows
 				// also apply to them.
-				string[] species_derivative_names = DataUtil.Instance.GetColumnAllStringValues(mSpeciesDerivative_DataTable, "spc_name_nl", "cbsd_species_id_with_records = " + show_for_species_id, "spc_name_nl");
+				string[] species_derivative_names = DataUtil.Instance.GetColumnAllStringValues(mSpeciesDerivative_DataTable, "spc_name_nl", "cbsd_species_id_with_records = " + show_for_species_id, "spc_name_nl").ToArray();
 				foreach (string derivative_name in species_derivative_names)
 				{
 					uxSpeciesDerivativeTextBox.Text += derivative_name + Util.NL();

@@ -43,11 +43,11 @@ namespace Sim4Tree.Forms
             //--- data inlezen en gegevens in UI zetten
             DataSim4Tree.Instance.LoadForest_N2(mBosId);
 
-            // addEmpty puts a blank entry at index 0, which is why Set_OKButton_Enabled requires
-            // SelectedIndex > 0 for an existing zone.
+            // includeNotSelected puts a blank entry at index 0, which is why Set_OKButton_Enabled
+            // requires SelectedIndex > 0 for an existing zone.
             DataUtil.Instance.LoadComboBox(uxZoneBestaandComboBox, DataSim4Tree.Instance.Zone_DataTable_1Forest,
-                                            addEmpty: true, addSelectAll: false,
-                                            valueField: "zon_id", displayField: "zon_name");
+                                            includeNotSelected: true, includeSlash: false,
+                                            columnNameValueMember: "zon_id", columnNameDisplayMember: "zon_name");
 
             uxOppervlakteTextBox.Focus();
 

@@ -18,8 +18,6 @@ namespace Sim4Tree.Forms
 {
 	public partial class frmResultsTable : frmWizard
 	{
-		private DataSim4Tree.ResultsData_KaartVariabele_enum mKaartVariabele;
-		
 		private void ConfigureUI_Kaart()
 		{
 			bool mOk = true;

@@ -11,8 +11,6 @@ using DotSpatial.Topology;
 using NpgsqlTypes;
 
 using Sim4Tree.Classes;
-using Sim4Tree.Classes.Utils.GelijkResultsTable;
-using Sim4Tree.DataAccesLayer;
 using Util_Library;
 using Sim4Tree.Properties;
 
@@ -223,7 +221,7 @@ namespace Sim4Tree.Forms
         private System.Windows.Forms.RadioButton rbtPerLeeftijdsklasse;
         private System.Windows.Forms.RadioButton rbtKostenBaten;
 
-        private SoortKleurCollectie Kleuren { get; set; }
+        private SoortKleurCollectie SoortKleuren { get; set; }
         private string Schaal { get; set; }
 
         public frmResultsTable() : this(false) { }
@@ -260,7 +258,7 @@ namespace Sim4Tree.Forms
 
             // Species colours come from a join on the Dutch species name. A colour row whose name
             // has no matching species is dropped by the inner join.
-            this.Kleuren = new SoortKleurCollectie(DataUtil.Instance.ExecuteSimpleQuery("species_colors",
+            this.SoortKleuren = new SoortKleurCollectie(DataUtil.Instance.ExecuteSimpleQuery("species_colors",
                 "select id as Id, color as Kleur, speciesnaam as Naam, speciesname as Name, s.spc_id as SpeciesId " +
                 "from species_colors sc inner join species s on s.spc_name_nl = sc.speciesnaam;"));
 

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Sim4Tree.Services;
-using Sim4Tree.DataTypes;
 using Sim4Tree.Classes;
 using System.IO;
 using Sim4Tree.Database.Laden;

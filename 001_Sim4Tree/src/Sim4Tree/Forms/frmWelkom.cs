@@ -7,7 +7,7 @@ using System.Diagnostics;
 using Sim4Tree.Classes;
 using Sim4Tree.Database.Laden;
 using Util_Library;
-using Util_Library.Exceptions;
+using Sim4Tree.Classes.Utils.Registratie;
 
 namespace Sim4Tree.Forms
 {
@@ -124,7 +124,7 @@ namespace Sim4Tree.Forms
             }
 
             LaadRegistratie laadRegistratie = new LaadRegistratie();
-            ORegistratie registratie = laadRegistratie.Laad();
+            RegistratieDto registratie = laadRegistratie.Laad();
             if (registratie.IsEersteKeer)
             {
                 RegistratieForm registratieForm = new RegistratieForm();
