@@ -218,7 +218,7 @@ namespace Sim4Tree.Classes
         public void SwitchYieldTableOfSpecificYear(int year_yield_tables)
         {
             string empirical_model_folder;
-            empirical_model_folder = Util.ApplicationDirectory() + @"Resources\YieldTables\"; 
+            empirical_model_folder = (Util.ApplicationDirectory() + @"Resources\YieldTables\").Replace('\\', System.IO.Path.DirectorySeparatorChar);
             
             // emptying all empirical_model tables to create new relations between the tables
 

@@ -14,7 +14,7 @@ namespace Sim4Tree.Database.Scripts
 
         public override DatabaseVersion Version()
         {
-            return new DatabaseVersion("4.1");
+            return new DatabaseVersion("4.2");
         }
     }
 }
