@@ -60,6 +60,7 @@ namespace Sim4Tree_AutoUpdate
             this.uxAutoUpdatePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.uxAutoUpdatePictureBox.TabIndex = 0;
             this.uxAutoUpdatePictureBox.TabStop = false;
+            this.uxAutoUpdatePictureBox.Click += new System.EventHandler(this.uxWhatsChangedDocPictureBox_Click);
             // 
             // uxButtonsPanel
             // 
