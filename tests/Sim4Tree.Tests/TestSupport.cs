@@ -22,8 +22,9 @@ namespace Sim4Tree.Tests
     /// </summary>
     public class DatabaseFixture
     {
-        public const string Database = "sim4tree_test";
         public static readonly string Dir = Util.ApplicationDirectory();
+        // One test database per checkout, so that test runs of two checkouts do not drop each other's.
+        public static readonly string Database = "sim4tree_test_" + (Dir.GetHashCode() & 0xFFFF);
 
         public DatabaseFixture()
         {

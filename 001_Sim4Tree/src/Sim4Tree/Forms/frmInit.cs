@@ -939,6 +939,7 @@ namespace Sim4Tree.Forms
             this.uxUseScalingFactorCheckBox.Text = "Gebruik scaling factor";
             this.uxUseScalingFactorCheckBox.UseVisualStyleBackColor = true;
             this.uxUseScalingFactorCheckBox.Visible = false;
+            this.uxUseScalingFactorCheckBox.Click += new System.EventHandler(this.uxUseScalingFactorCheckBox_Click);
             // 
             // uxModelYearComboBox
             // 

@@ -122,6 +122,7 @@ namespace Sim4Tree.Forms
             this.uxScenarioLandUseDataGridView.Size = new System.Drawing.Size(1293, 559);
             this.uxScenarioLandUseDataGridView.TabIndex = 12;
             this.uxScenarioLandUseDataGridView.DoubleClick += new System.EventHandler(this.uxScenarioN1DataGridView_DoubleClick);
+            this.uxScenarioLandUseDataGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.uxScenarioLandUseDataGridView_CellContentClick);
 
             // uxScenarioToolStrip
             this.uxScenarioToolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;

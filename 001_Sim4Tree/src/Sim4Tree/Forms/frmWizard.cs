@@ -302,7 +302,8 @@ namespace Sim4Tree.Forms
 
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 p.StartInfo.WorkingDirectory = Util_Library.Util.ApplicationDirectory() + @"Install_PostgreSQL_en_Database";                
-                p.StartInfo.FileName = "create_backup.bat";
+                // Full path: Mono looks for a bare file name in the current directory, not in WorkingDirectory.
+                p.StartInfo.FileName = Path.Combine(p.StartInfo.WorkingDirectory, "create_backup.bat");
                 // The file name is passed unquoted, so the space replacement above keeps it a
                 // single batch argument.
                 p.StartInfo.Arguments = saveFileDialog1.FileName;
