@@ -1,7 +1,7 @@
 // Stand-in for the DotSpatial map library (not available here): only the types and members Sim4Tree
 // calls, as a plain map renderer. A Map holds its layers and paints raster cells in the colours of
-// their ColorScheme; shapefile layers are held, not read (so they have no shapes to paint); the
-// Legend lists layers and categories; LayoutForm shows the map image.
+// their ColorScheme, fitted to the cells that hold values; shapefile layers are held, not read (so
+// they have no shapes to paint); the Legend lists layers and categories; LayoutForm shows the map image.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -267,16 +267,24 @@ namespace DotSpatial.Controls
             Symbolizer.Scheme.AddCategory(new ColorCategory(raster.Minimum, raster.Maximum, Color.LightYellow, Color.DarkGreen));
         }
 
-        // One pixel per cell, in its category colour; NoData cells stay transparent.
+        public Rectangle Data;
+
+        // One pixel per cell, in its category colour; NoData cells stay transparent. Data is the block
+        // of cells that hold a value (the whole raster when none does); the bitmap holds that block.
         public void WriteBitmap()
         {
             var r = DataSet;
             var b = new Bitmap(r.NumColumns, r.NumRows);
+            int x0 = r.NumColumns, y0 = r.NumRows, x1 = -1, y1 = -1;
             for (int i = 0; i < r.NumRows; i++)
                 for (int j = 0; j < r.NumColumns; j++)
                     if (r.Value[i, j] != r.NoDataValue && Symbolizer.Scheme != null)
+                    {
                         b.SetPixel(j, i, Symbolizer.Scheme.ColorOf(r.Value[i, j]));
-            Bitmap = b;
+                        x0 = Math.Min(x0, j); y0 = Math.Min(y0, i); x1 = Math.Max(x1, j); y1 = Math.Max(y1, i);
+                    }
+            Data = x1 < 0 ? new Rectangle(0, 0, r.NumColumns, r.NumRows) : Rectangle.FromLTRB(x0, y0, x1 + 1, y1 + 1);
+            Bitmap = b.Clone(Data, b.PixelFormat);
         }
     }
 
@@ -346,13 +354,19 @@ namespace DotSpatial.Controls
             legend?.Invalidate();
         }
 
-        // The raster layers are fitted into the control with their cells kept square.
+        // The cells that hold values in the raster layers are fitted into the control, kept square.
         void Draw(Graphics g)
         {
             g.Clear(BackColor);
             var rs = Layers.OfType<MapRasterLayer>().ToList();
             if (rs.Count == 0) return;
-            Func<MapRasterLayer, Extent> ext = l => l.DataSet.Bounds?.Extent ?? new Extent(0, 0, l.DataSet.NumColumns, l.DataSet.NumRows);
+            foreach (var l in rs) if (l.Bitmap == null) l.WriteBitmap();
+            Func<MapRasterLayer, Extent> ext = l =>
+            {
+                var a = l.DataSet.Bounds?.Extent ?? new Extent(0, 0, l.DataSet.NumColumns, l.DataSet.NumRows);
+                double w = (a.MaxX - a.MinX) / l.DataSet.NumColumns, h = (a.MaxY - a.MinY) / l.DataSet.NumRows;
+                return new Extent(a.MinX + l.Data.Left * w, a.MaxY - l.Data.Bottom * h, a.MinX + l.Data.Right * w, a.MaxY - l.Data.Top * h);
+            };
             double x0 = rs.Min(l => ext(l).MinX), y0 = rs.Min(l => ext(l).MinY), x1 = rs.Max(l => ext(l).MaxX), y1 = rs.Max(l => ext(l).MaxY);
             var c = ClientSize;
             double s = Math.Min(c.Width / (x1 - x0), c.Height / (y1 - y0));
@@ -361,7 +375,6 @@ namespace DotSpatial.Controls
             g.PixelOffsetMode = PixelOffsetMode.Half;
             foreach (var l in rs)
             {
-                if (l.Bitmap == null) l.WriteBitmap();
                 var e = ext(l);
                 g.DrawImage(l.Bitmap, (float)(ox + (e.MinX - x0) * s), (float)(oy + (y1 - e.MaxY) * s), (float)((e.MaxX - e.MinX) * s), (float)((e.MaxY - e.MinY) * s));
             }

@@ -29,8 +29,8 @@ namespace Sim4Tree.Tests
         public DatabaseFixture()
         {
             Run("bash", "Install_PostgreSQL_en_Database/create_database.sh " + Database);
-            File.WriteAllText(Dir + "config.xml", File.ReadAllText(Dir + "config.xml")
-                .Replace("<databasename>sim4tree</databasename>", "<databasename>" + Database + "</databasename>"));
+            File.WriteAllText(Dir + "config.xml", System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(Dir + "config.xml"),
+                "<databasename>.*</databasename>", "<databasename>" + Database + "</databasename>"));
             Config.Instance.ReadConfigFile();
             LogFile.Instance = new LogFile(false, "", false, false);
             Assert.True(DataUtil.Instance.OpenConnection(Config.Instance.Create_Database_ConnectionString));

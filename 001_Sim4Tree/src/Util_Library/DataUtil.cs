@@ -955,6 +955,9 @@ namespace Util_Library
         // Manage Database Table
         public void LoadDataGridView(DataGridView dgv, DataTable source)
         {
+            // Mono binds a grid again when its handle is made and then loses the column settings the
+            // caller makes after this: the grid gets its handle first.
+            IntPtr handle = dgv.Handle;
             dgv.DataSource = source;
         }
 

@@ -152,7 +152,7 @@ namespace Sim4Tree.Classes
                         rowIndex = rowIndex + 1;
                     }
                 }
-                bos_str = bos_str.Remove(bos_str.Length - 3); // deletes the last ',' + Enter in the insert string
+                bos_str = bos_str.Remove(bos_str.Length - 1 - Util.NL(1).Length); // deletes the last ',' + Enter in the insert string
                 
                 // Write string to database
                 return DataUtil.Instance.ExecuteSimpleInsert(bos_str);
@@ -257,7 +257,7 @@ namespace Sim4Tree.Classes
                         rowIndex = rowIndex + 1;
                     }
                 }
-                ins_str = ins_str.Remove(ins_str.Length - 3); // deletes the last ',' + Enter in the insert string
+                ins_str = ins_str.Remove(ins_str.Length - 1 - Util.NL(1).Length); // deletes the last ',' + Enter in the insert string
 
                 // Write string to database
                 return DataUtil.Instance.ExecuteSimpleInsert(ins_str) * pixelArea;

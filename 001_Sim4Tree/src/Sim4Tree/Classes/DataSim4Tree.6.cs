@@ -236,7 +236,6 @@ namespace Sim4Tree.Classes
             // Region Statuut      
             if ((groepering == ResultsData_Groepering_enum.PerRegioStatuut) 
                 || (groepering == ResultsData_Groepering_enum.PerSoortPerRegioStatuut) 
-                || (groepering == ResultsData_Groepering_enum.Alles) 
                 || use_for_export)
             {
                 //IHD Gebied:

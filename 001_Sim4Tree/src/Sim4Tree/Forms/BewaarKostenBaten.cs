@@ -25,10 +25,10 @@ namespace Sim4Tree.Forms
             Util_Library.DataUtil.Instance.LoadDataGridView(BestaandeKostenBatenGridView, dataTable);
 
             //De ID kolom verbergen.
-            BestaandeKostenBatenGridView.Columns["Id"].Visible = false;
+            BestaandeKostenBatenGridView.Columns["id"].Visible = false;
 
             //De breedte van de naam kolom aanpassen.
-            BestaandeKostenBatenGridView.Columns["Naam"].Width = 300;
+            BestaandeKostenBatenGridView.Columns["naam"].Width = 300;
         }
 
         /// <summary>

@@ -30,15 +30,14 @@ namespace Sim4Tree.Forms
 
             // The Id column stays in the grid, hidden, because ZetGekozenConfiguratie reads the
             // selected record's identifier from it.
-            KostenBatenDataGridView.Columns["Id"].Visible = false;
-            KostenBatenDataGridView.Columns["Naam"].Width = 300;
+            KostenBatenDataGridView.Columns["id"].Visible = false;
+            KostenBatenDataGridView.Columns["naam"].Width = 300;
         }
 
         private void ZetGekozenConfiguratie()
         {
             int row = Util.DataGridViewCurrentRow(KostenBatenDataGridView);
-            // Column is looked up as "id" while LaadDataSet hides "Id"; DataGridView column names
-            // match case-insensitively, so both refer to the same column.
+            // PostgreSQL returns the unquoted column names in lower case.
             Id = Convert.ToInt32(KostenBatenDataGridView.Rows[row].Cells["id"].Value);
         }
 

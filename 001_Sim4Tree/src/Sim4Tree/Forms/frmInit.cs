@@ -521,7 +521,7 @@ namespace Sim4Tree.Forms
                 this.uxOppervlaktePerSoortDataGridView.Columns[0].HeaderText = "Soort";
                 // The id column is kept in the data but hidden; columns are addressed by position,
                 // so the query must keep name, id and area in that order.
-                this.uxOppervlaktePerSoortDataGridView.Columns[1].Width = 0;
+                this.uxOppervlaktePerSoortDataGridView.Columns[1].Width = this.uxOppervlaktePerSoortDataGridView.Columns[1].MinimumWidth;
                 this.uxOppervlaktePerSoortDataGridView.Columns[1].HeaderText = "ID";
                 this.uxOppervlaktePerSoortDataGridView.Columns[1].Visible = false;
                 this.uxOppervlaktePerSoortDataGridView.Columns[2].Width = 100;

@@ -138,7 +138,7 @@ namespace Sim4Tree.Forms
 				mKostenTechnisch_BindingSource.Filter = filter;
 				// While filtered on one species the species-name column is hidden and the grid
 				// narrows by its 150 pixels, 1030 to 880.
-				uxKostenTechnischDataGridView.Columns["spc_name_nl"].Width = 0;
+				uxKostenTechnischDataGridView.Columns["spc_name_nl"].Width = uxKostenTechnischDataGridView.Columns["spc_name_nl"].MinimumWidth;
 				uxKostenTechnischDataGridView.Columns["spc_name_nl"].Visible = false;
 				uxKostenTechnischDataGridView.Width = 880;
 			}
@@ -163,7 +163,7 @@ namespace Sim4Tree.Forms
 				mBatenStamhout_BindingSource.Filter = filter;
 				// Same rule as the technical costs grid: hiding the 150-pixel name column narrows
 				// the grid from 450 to 300.
-				uxBatenStamhoutDataGridView.Columns["spc_name_nl"].Width = 0;
+				uxBatenStamhoutDataGridView.Columns["spc_name_nl"].Width = uxBatenStamhoutDataGridView.Columns["spc_name_nl"].MinimumWidth;
 				uxBatenStamhoutDataGridView.Columns["spc_name_nl"].Visible = false;
 				uxBatenStamhoutDataGridView.Width = 300;
 			}
@@ -221,14 +221,14 @@ namespace Sim4Tree.Forms
 			dgv.Columns[fieldname].HeaderText = headerText.Trim();
 			dgv.Columns[fieldname].ReadOnly = readOnly;
 
-			// A hidden column, or one given no width, is set to width zero.
+			// A hidden column, or one given no width, is set to the smallest width allowed.
 			if (visible && width != int.MinValue)
 			{
 				dgv.Columns[fieldname].Width = width;
 			}
 			else
 			{
-				dgv.Columns[fieldname].Width = 0;
+				dgv.Columns[fieldname].Width = dgv.Columns[fieldname].MinimumWidth;
 			}
 
 			dgv.Columns[fieldname].DefaultCellStyle.Format = format;
@@ -240,6 +240,9 @@ namespace Sim4Tree.Forms
 		{
 			try
 			{
+				// Mono binds a grid again when its handle is made, which drops the column settings below:
+				// the grids get their handles first.
+				foreach (DataGridView grid in new[] { uxKostenJaarlijksDataGridView, uxKostenTechnischDataGridView, uxBatenStamhoutDataGridView, uxBatenSubsidieDataGridView, uxBatenAndereDataGridView }) { IntPtr handle = grid.Handle; }
 				DataSim4Tree.Instance.KostenBaten_Load_All();
 
 				// *************************************
@@ -748,7 +751,7 @@ namespace Sim4Tree.Forms
 					if (MessageBox.Show("Weet u zeker dat u de jaarlijkse kost '" + uxKostenJaarlijksDataGridView.Rows[rowIndex].Cells["cog_description_nl"].Value + "' wilt verwijderen?", "Sim4Tree bevestiging", MessageBoxButtons.YesNo) == DialogResult.Yes)
 					{
 						mKostenJaarlijks_Deleted_Ids_List.Add(Convert.ToInt32(uxKostenJaarlijksDataGridView.Rows[rowIndex].Cells["cog_id"].Value));
-						uxKostenJaarlijksDataGridView.Rows.RemoveAt(rowIndex);
+						mKostenJaarlijks_BindingSource.RemoveAt(rowIndex);
 						// Saving at once sends the DELETE for the id just recorded, and any other
 						// pending edits with it.
 						Bewaar_Data();
@@ -763,7 +766,7 @@ namespace Sim4Tree.Forms
 					if (MessageBox.Show("Weet u zeker dat u de opbrengst '" + uxBatenAndereDataGridView.Rows[rowIndex].Cells["beg_description_nl"].Value + "' wilt verwijderen?", "Sim4Tree bevestiging", MessageBoxButtons.YesNo) == DialogResult.Yes)
 					{
 						mBatenAndere_Deleted_Ids_List.Add(Convert.ToInt32(uxBatenAndereDataGridView.Rows[rowIndex].Cells["beg_id"].Value));
-						uxBatenAndereDataGridView.Rows.RemoveAt(rowIndex);
+						mBatenAndere_BindingSource.RemoveAt(rowIndex);
 						Bewaar_Data();
 					}
 				}

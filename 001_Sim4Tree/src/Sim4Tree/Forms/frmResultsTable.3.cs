@@ -717,8 +717,10 @@ namespace Sim4Tree.Forms
     private System.Drawing.Color MakeColor(string legendText)
     {
       System.Drawing.Color theColor;
+      // The hex-coded entries come from Color.FromName, which keeps the code only as the name
+      // (all components 0, so transparent); that name is read as an HTML colour.
       if (legendText != null && Kleuren.TryGetValue(legendText, out theColor))
-        return theColor;
+        return theColor.Name.StartsWith("#") ? System.Drawing.ColorTranslator.FromHtml(theColor.Name) : theColor;
       return System.Drawing.Color.Empty;
     }
 

@@ -563,7 +563,7 @@ namespace Sim4Tree.Forms
 			}
 			File.WriteAllText(mDialog.FileName, mString.ToString());
 			
-			DataSim4Tree.Instance.ScenarioDelete(mScenario.Id, 1);
+			DataSim4Tree.Instance.ScenarioDelete(mScenario.Id, mScenario.Beslissingsniveau);
 			System.Windows.Forms.Application.DoEvents();
 
 			MessageBox.Show($"Scenario bewaart in {mDialog.FileName}.");

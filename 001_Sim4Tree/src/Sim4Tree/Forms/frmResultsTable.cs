@@ -351,13 +351,14 @@ namespace Sim4Tree.Forms
         /// <summary>
         /// Binds a key/value dictionary to a combo box. SelectedValue yields the int key and the
         /// string value is displayed. A BindingSource is used because a dictionary cannot be a
-        /// DataSource directly.
+        /// DataSource directly. The members are set first: binding selects the first item, and
+        /// its SelectedIndexChanged handler already reads the key.
         /// </summary>
         private void ZetComboBoxProperties(ComboBox control, IDictionary<int, string> dict)
         {
-            control.DataSource = new BindingSource(dict, null);
             control.ValueMember = "Key";
             control.DisplayMember = "Value";
+            control.DataSource = new BindingSource(dict, null);
         }
 
         /// <summary>

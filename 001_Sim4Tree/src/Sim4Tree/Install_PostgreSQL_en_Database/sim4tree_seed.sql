@@ -139,7 +139,7 @@ UPDATE pixel SET pxl_initial_standing_volume_in_reference_year = round(LEAST(pxl
 UPDATE pixel SET pxl_restriction = 1 + pxl_id % 2 WHERE pxl_id IN (10, 21, 39, 44);  -- both E1 restrictions occur
 
 -- Level-2 forest 'Populier' (pixels of 0.1 ha): two zones, three stands
-INSERT INTO forest VALUES (1, 'Populier', '', '');
+INSERT INTO forest VALUES (1, 'Populier', 'populier.shp', 'BESTAND');  -- its map: Basemaps/Import/populier.shp
 INSERT INTO zone VALUES (1, 'Noord', 1), (2, 'Zuid', 1);
 INSERT INTO stand VALUES (1, 'Perceel 1', 1, 1), (2, 'Perceel 2', 1, 1), (3, 'Perceel 3', 1, 2);
 INSERT INTO pixel

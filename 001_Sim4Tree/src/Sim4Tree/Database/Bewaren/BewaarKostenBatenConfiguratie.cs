@@ -29,8 +29,7 @@ namespace Sim4Tree.Database.Bewaren
             BewaarTechnischeKostenPerBoomsoort(id, DataGridViews[0].DataSource);
             BewaarJaarlijkseKosten(id, DataGridViews[1].DataSource);
             BewaarStamhoutPerBoomsoort(id, DataGridViews[2].DataSource);
-            // Grid 3 is not saved, matching the loader, which skips it as well.
-            BewaarAndereOpbrengsten(id, DataGridViews[4].DataSource);
+            BewaarAndereOpbrengsten(id, DataGridViews[3].DataSource);
         }
 
         private int BewaarConfiguratie()
@@ -90,7 +89,7 @@ namespace Sim4Tree.Database.Bewaren
                 // actief, omschrijving, bedrag, eenheid, tijdstip, Tijdstipparameters, opmerkingen, percentage, kostenbatenconfiguratieid
                 string query = string.Format(
                             "insert into andereopbrengsten (actief, omschrijving, bedrag, eenheid, tijdstip, Tijdstipparameters, opmerkingen, percentage, kostenbatenconfiguratieid) values ({0}, '{1}', {2}, '{3}', '{4}', '{5}', '{6}', {7}, {8});",
-                        row[6], Escape(row[7]), row[8], Escape(row[9]), Escape(row[10]), row[11] is DBNull ? "null" : Escape(row[11]), Escape(row[12]), row[13], id);
+                        row[6], Escape(row[7]), row[8], Escape(row[9]), Escape(row[10]), row[11] is DBNull ? "null" : Escape(row[11]), Escape(row[12]), row[13] is DBNull ? "null" : row[13].ToString(), id);
                 DataUtil.Instance.ExecuteSimpleInsert(query);
             }
         }

@@ -22,8 +22,7 @@ namespace Sim4Tree.Database.Laden
         }
 
         /// <summary>
-        /// Uses grids 0, 1, 2 and 4 in the same column layout the saver writes; grid 3 is never
-        /// touched.
+        /// Uses the four grids in the same column layout the saver writes.
         /// </summary>
         public void Laad()
         {
@@ -110,7 +109,7 @@ namespace Sim4Tree.Database.Laden
 
         private void AndereOpbrengsten()
         {
-            var source = Sources[4];
+            var source = Sources[3];
             DataTable observableTable = ViewNaarTable(source.DataSource);
             foreach (DataRow row in observableTable.Rows)
             {
