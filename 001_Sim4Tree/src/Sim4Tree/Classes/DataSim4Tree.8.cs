@@ -80,7 +80,7 @@ namespace Sim4Tree.Classes
                 string sqlInsert = "insert into " + pixTableName + " (pxl_id, pxl_x, pxl_y, pxl_management_region_id, pxl_forest_grouping_id, pxl_ecoregion_id," +
                 " pxl_climate_zone_id, pxl_soil_series_id, pxl_species_id, pxl_province_id, pxl_ihd_area_id, pxl_owner_category_id, pxl_age_in_reference_year," +
                 " pxl_flemish_ecological_network, pxl_initial_standing_volume_in_reference_year, pxl_data_level, pxl_forest_id, pxl_zone_id, pxl_stand_id," +
-                " pxl_ihd_n2, pxl_raster_id, pxl_afforestation, pxl_nph, pxl_management_region_id_old, pxl_province_id_old, pxl_random) values (";
+                " pxl_ihd_n2, pxl_raster_id, pxl_afforestation, pxl_nph, pxl_management_region_id_old, pxl_province_id_old, pxl_random, pxl_restriction) values (";
                 int pixId = DataUtil.Instance.GetNewId(pixTableName, "pxl_id");
                 sqlInsert = sqlInsert + pixId.ToString() + ", ";
                 for (int i = 1; i <= pixelKolommen.Length - 2; i++)

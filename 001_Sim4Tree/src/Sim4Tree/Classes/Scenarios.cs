@@ -298,6 +298,11 @@ namespace Sim4Tree.Classes
                     scenarioViewDataTable.Columns.Add("Selectie", typeof(bool));
 
                 this.scenarioDataGridView = scenarioDataGridView;
+                // Mono binds a grid again when its handle is made or its data source changes, and
+                // then keeps no column it generated while AutoGenerateColumns is off (as below):
+                // the grid gets its handle first and generates its columns anew on each showing.
+                IntPtr handle = this.scenarioDataGridView.Handle;
+                this.scenarioDataGridView.AutoGenerateColumns = true;
                 this.scenarioDataGridView.DataSource = scenarioBindingSource;
 
                 SetColumn("sce_id", false, true, "");

@@ -69,11 +69,12 @@ namespace Sim4Tree.Forms
             // Pixels are bound first so the pixel source already has rows when the forest grid's
             // RowEnter calls FilterPixels.
             LoadPixelsN2();
-            // Forests go before zones and stands because choosing a forest row sets the zone and
-            // stand filters.
-            ToonBestaandeBossen();
+            // Zones and stands are bound before the forests: on Mono, binding the forest grid
+            // already enters its first row, whose RowEnter filters the zone and stand grids and
+            // reads their columns.
             ToonZones();
             ToonBestanden();
+            ToonBestaandeBossen();
             uxBestaandeBossenDataGridView.Focus();
             // With no earlier choice, selecting row 0 fires RowEnter, which sets the forest id and
             // filters the other grids.
