@@ -132,7 +132,7 @@ namespace Sim4Tree.Tests
         }
 
         /// <summary>The toolbar's "Scenario Opslaan" on a wizard step; fill sets frmScenarioSave and closes it.</summary>
-        private static string Save(Form step, Func<Form, DialogResult> fill)
+        internal static string Save(Form step, Func<Form, DialogResult> fill)
         {
             using (Dialogs dialogs = new Dialogs(f => f is frmScenarioSave ? fill(f) : DialogResult.OK))
             {
@@ -141,7 +141,7 @@ namespace Sim4Tree.Tests
             }
         }
 
-        private static Func<Form, DialogResult> New(string name, string description = "")
+        internal static Func<Form, DialogResult> New(string name, string description = "")
         {
             return f =>
             {

@@ -94,6 +94,14 @@ namespace Sim4Tree.Tests
             Assert.Equal(naarBeneden, Util.RoundDown(waarde, 4));
         }
 
+        // Een drempel uit de hoe-vraag met 17 cijfers: naar beneden afgerond mag hij niet groter worden.
+        [Fact]
+        public void RoundDown_OpVijftienDecimalen_BlijftOnderDeWaarde()
+        {
+            Assert.True(Util.RoundDown(0.12345678901234567, 15) <= 0.12345678901234567);
+            Assert.True(Util.RoundUp(0.12345678901234561, 15) >= 0.12345678901234561);
+        }
+
         // De pixeloppervlakte per beslissingsniveau (1, 0.1, 0.01 ha) bepaalt het aantal getoonde decimalen.
         [Theory]
         [InlineData(1, 0)]

@@ -114,16 +114,22 @@ namespace Util_Library
             return int.TryParse(s, out i);
         }
 
+        // In decimal, so that 1.1 stays 1.1; from the round-trip text, as (decimal)d keeps only 15 digits.
         public static double RoundUp(double d, int digits)
         {
             decimal factor = (decimal)Math.Pow(10, digits);
-            return (double)(Math.Ceiling((decimal)d * factor) / factor);
+            return (double)(Math.Ceiling(ToDecimal(d) * factor) / factor);
         }
 
         public static double RoundDown(double d, int digits)
         {
             decimal factor = (decimal)Math.Pow(10, digits);
-            return (double)(Math.Floor((decimal)d * factor) / factor);
+            return (double)(Math.Floor(ToDecimal(d) * factor) / factor);
+        }
+
+        private static decimal ToDecimal(double d)
+        {
+            return decimal.Parse(d.ToString("R", CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture);
         }
 
         // 1 gives 0, 0.1 gives 1, 0.01 gives 2.

@@ -104,8 +104,7 @@ namespace Sim4Tree.Classes
 
     /// <summary>
     /// Runs one grouped query per criterion and excludes every scenario that has at least one
-    /// matching row; only the ids from the last criterion are returned, so an empty list does not
-    /// mean nothing was excluded.
+    /// matching row; the ids of all criteria are returned.
     /// </summary>
     public List<int> UitsluitingscriteriaExcludeScenarios()
     {
@@ -183,9 +182,10 @@ namespace Sim4Tree.Classes
         // excluded once.
         DataTable dtDistinct = DataUtil.Instance.DistinctDataTable(dtExcluded, new string[] { "sdd_scenario_id" });
 
-        excluded_scenarios_list = DataUtil.Instance.GetColumnAllIntValues(dtDistinct, "sdd_scenario_id", "", "");
+        List<int> criterium_excluded_list = DataUtil.Instance.GetColumnAllIntValues(dtDistinct, "sdd_scenario_id", "", "");
+        excluded_scenarios_list.AddRange(criterium_excluded_list);
 
-        foreach (int scenario_id in excluded_scenarios_list)
+        foreach (int scenario_id in criterium_excluded_list)
         {
           Parameters.Scenarios.ExcludeScenario(scenario_id, uitsluitingscriterium.ToString());
         }

@@ -235,7 +235,7 @@ namespace Sim4Tree.Classes
 
         public void RefreshScenariosFromDatabase()
         {
-            LoadScenariosFromDatabase(Decision_making_level, true);
+            LoadScenariosFromDatabase(Decision_making_level, true, true);
         }
 
         /// <summary>

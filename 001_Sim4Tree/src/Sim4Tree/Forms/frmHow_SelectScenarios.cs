@@ -95,6 +95,9 @@ namespace Sim4Tree.Forms
     {
       ZetWaitCursor();
       Parameters.Scenarios.RefreshScenariosFromDatabase();
+      // Mono keeps no column of a grid whose new table is bound with AutoGenerateColumns off, so
+      // the reloaded table is shown again (with its selection column), as ConfigureUI does.
+      Parameters.Scenarios.ShowScenariosInDataGrid(uxScenarioDataGridView, true);
       ZetDefaultCursor();
     }
 
