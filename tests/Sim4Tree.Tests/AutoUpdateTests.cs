@@ -13,6 +13,7 @@ using Sim4Tree.Forms;
 using Sim4Tree_AutoUpdate;
 using Util_Library;
 using Xunit;
+using static Sim4Tree.Tests.DatabaseFixture;
 
 namespace Sim4Tree.Tests
 {
@@ -24,7 +25,6 @@ namespace Sim4Tree.Tests
     [Collection("Database")]
     public class AutoUpdateTests : IDisposable
     {
-        private static readonly string Dir = Util.ApplicationDirectory();
         private readonly string mConfigXml = File.ReadAllText(Dir + "config.xml");
         private readonly string mServerDir = Path.Combine(Path.GetTempPath(), "sim4tree_update_" + Guid.NewGuid().ToString("N"));
         private readonly string[] mZips = { "Sim4Tree_App_v4_3.zip", "Sim4Tree_DB_v4_3.zip", "Sim4Tree_AutoUpdate_v1_2.zip" };
@@ -89,17 +89,6 @@ namespace Sim4Tree.Tests
             return condition();
         }
 
-        /// <summary>A control or menu item of a form (designer fields are private or protected).</summary>
-        private static T Get<T>(Form form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        /// <summary>Raises a control's Click event, as a mouse click does.</summary>
-        private static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
 
         /// <summary>Shows the updater and waits until its Shown handler has searched for updates.</summary>
         private static frmAutoUpdate Updater()
@@ -169,7 +158,7 @@ namespace Sim4Tree.Tests
                 LinkLabel link = Get<LinkLabel>(form, "uxAppToRestartLinkLabel");
                 Assert.True(link.Visible);
 
-                Click(link);
+                Raise(link, "OnClick");
 
                 Assert.True(form.IsDisposed);
             }
@@ -184,7 +173,7 @@ namespace Sim4Tree.Tests
             Config.Instance.Autoupdate_WhatsChangedDoc = "Nep_Sim4Tree.exe";
             using (frmAutoUpdate form = Updater())
             {
-                Click(Get<PictureBox>(form, "uxAutoUpdatePictureBox"));
+                Raise(Get<PictureBox>(form, "uxAutoUpdatePictureBox"), "OnClick");
             }
             Assert.True(Wait(() => File.Exists(Dir + "gestart.txt")));
         }

@@ -16,6 +16,7 @@ using Sim4Tree.Classes;
 using Sim4Tree.Forms;
 using Util_Library;
 using Xunit;
+using static Sim4Tree.Tests.DatabaseFixture;
 
 namespace Sim4Tree.Tests
 {
@@ -40,16 +41,6 @@ namespace Sim4Tree.Tests
             Directory.Delete(Folder, true);
         }
 
-        private static T Get<T>(object owner, string field)
-        {
-            return DatabaseFixture.Get<T>(owner, field);
-        }
-
-        private static string Scalar(string sql)
-        {
-            return DataUtil.Instance.ExecuteSimpleQuery("t", sql).Rows[0][0].ToString();
-        }
-
         /// <summary>Shows the tab that holds the button and clicks it.</summary>
         private static void Click(frmResultsTable results, string button)
         {
@@ -58,12 +49,6 @@ namespace Sim4Tree.Tests
             while (tab != null && !(tab is TabPage)) tab = tab.Parent;
             if (tab != null) results.uxMainTabControl.SelectedTab = (TabPage)tab;
             b.PerformClick();
-        }
-
-        /// <summary>A click on a check box, as the user gives it (the designer wires its Click).</summary>
-        private static void Click(CheckBox box)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         private static List<string> Column(DataGridView grid, int column)
@@ -205,7 +190,7 @@ namespace Sim4Tree.Tests
             Assert.Equal(FunctionMode.Info, map.FunctionMode);
 
             // Labels on the base map, in the font the font dialog gives.
-            Click(Get<CheckBox>(results, "uxKaartToonLabelsCheckBox"));
+            Raise(Get<CheckBox>(results, "uxKaartToonLabelsCheckBox"), "OnClick");
             FeatureLayer basemap = (FeatureLayer)map.Layers[1];
             Assert.Equal("[NAAM]", basemap.LabelExpression);
             FontDialog fontDialog = Get<FontDialog>(results, "fontDialog1");
@@ -367,7 +352,7 @@ namespace Sim4Tree.Tests
             // It cannot be changed here.
             CheckBox nph = Get<CheckBox>(results, "uxNPHtoekennenCheckBox");
             bool assigned = nph.Checked;
-            Click(nph);
+            Raise(nph, "OnClick");
             Assert.Equal(assigned, nph.Checked);
             // The cost-benefit amounts of step 5 and the meaning of the variables.
             Assert.NotEmpty(Parameters.KostenBatenBedragen);

@@ -7,6 +7,7 @@ using Sim4Tree.Classes;
 using Sim4Tree.Forms;
 using Util_Library;
 using Xunit;
+using static Sim4Tree.Tests.DatabaseFixture;
 
 namespace Sim4Tree.Tests
 {
@@ -17,7 +18,6 @@ namespace Sim4Tree.Tests
     public class ScenarioTests
     {
         private static T Get<T>(object owner, string field) { return DatabaseFixture.Get<T>(owner, field); }
-        private static string Scalar(string sql) { return DataUtil.Instance.ExecuteSimpleQuery("t", sql).Rows[0][0].ToString(); }
 
         private static void SelectRow(Form f, string grid, string column, object value)
         {
@@ -205,12 +205,6 @@ namespace Sim4Tree.Tests
                 Wizard.Close();
                 Delete("sce_name = 'Bewaard'");
             }
-        }
-
-        /// <summary>Raises an event the designer wired that has no PerformClick (e.g. a grid's DoubleClick).</summary>
-        private static void Raise(Control control, string on)
-        {
-            typeof(Control).GetMethod(on, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         [Fact]

@@ -10,6 +10,7 @@ using Sim4Tree.Classes;
 using Sim4Tree.Forms;
 using Util_Library;
 using Xunit;
+using static Sim4Tree.Tests.DatabaseFixture;
 
 namespace Sim4Tree.Tests
 {
@@ -17,11 +18,6 @@ namespace Sim4Tree.Tests
     [Collection("Database")]
     public class StartTests
     {
-        private static string Scalar(string sql)
-        {
-            return DataUtil.Instance.ExecuteSimpleQuery("t", sql).Rows[0][0].ToString();
-        }
-
         [Fact]
         public void Start_ReachesTheWelcomeForm_AndAFirstUserIsAskedToRegister()
         {

@@ -73,6 +73,19 @@ namespace Sim4Tree.Tests
             throw new MissingFieldException(owner.GetType().Name, field);
         }
 
+        /// <summary>The first value of a query's first row.</summary>
+        public static string Scalar(string sql)
+        {
+            return DataUtil.Instance.ExecuteSimpleQuery("t", sql).Rows[0][0].ToString();
+        }
+
+        /// <summary>Raises a control's event the way a user action does (e.g. "OnClick", "OnDoubleClick", "OnCellEndEdit").</summary>
+        public static void Raise(Control control, string method, EventArgs e = null)
+        {
+            e = e ?? EventArgs.Empty;
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
         /// <summary>Calls a private static method of the program (e.g. Program.OverloopAlleScripts).</summary>
         public static object CallPrivate(Type type, string method, params object[] arguments)
         {

@@ -8,6 +8,7 @@ using Sim4Tree.Classes;
 using Sim4Tree.Forms;
 using Util_Library;
 using Xunit;
+using static Sim4Tree.Tests.DatabaseFixture;
 
 namespace Sim4Tree.Tests
 {
@@ -17,13 +18,7 @@ namespace Sim4Tree.Tests
     {
         private static T Get<T>(object owner, string field) { return DatabaseFixture.Get<T>(owner, field); }
 
-        private static string Scalar(string sql) { return DataUtil.Instance.ExecuteSimpleQuery("t", sql).Rows[0][0].ToString(); }
 
-        /// <summary>Raises a control's event the way a user action does (e.g. "OnClick", "OnCellEndEdit").</summary>
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-        }
 
         private static string Column(DataGridView grid, string column) { return string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value)); }
 
