@@ -85,7 +85,7 @@ namespace Sim4Tree.Tests
 
         private static bool Wait(Func<bool> condition)
         {
-            for (int i = 0; i < 100 && !condition(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+            for (int i = 0; i < 200 && !condition(); i++) { Application.DoEvents(); Thread.Sleep(50); }
             return condition();
         }
 

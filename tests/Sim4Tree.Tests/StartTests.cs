@@ -31,7 +31,9 @@ namespace Sim4Tree.Tests
                 for (int i = 0; i < 120 && !windows.Contains("\"Registratie module\""); i++)
                 {
                     Thread.Sleep(500);
-                    windows = DatabaseFixture.Run("xwininfo", "-root -tree");
+                    // A window that closes while xwininfo walks the tree fails that walk; the next one is taken.
+                    try { windows = DatabaseFixture.Run("xwininfo", "-root -tree"); }
+                    catch (Xunit.Sdk.TrueException) { }
                 }
                 Assert.Contains("\"Registratie module\"", windows);
                 Assert.Contains("\"Sim4Tree versie " + Util.ApplicationProductVersion() + "\"", windows);
