@@ -259,7 +259,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 for (int i = 0; i < s.Points.Count; i++)
                 {
                     var p = s.Points[i];
-                    var c = p.Color.IsEmpty ? palette[k % palette.Length] : p.Color;
+                    var c = ColorOf(p, k);
                     float x = px(p.XValue), y = py(p.YValues[0]), yb = py(0);
                     if (ci >= 0)
                     {

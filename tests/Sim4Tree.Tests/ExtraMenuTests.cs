@@ -6,6 +6,7 @@ using Sim4Tree.Classes;
 using Sim4Tree.Forms;
 using Util_Library;
 using Xunit;
+using static Sim4Tree.Tests.DatabaseFixture;
 
 namespace Sim4Tree.Tests
 {
@@ -13,7 +14,6 @@ namespace Sim4Tree.Tests
     [Collection("Database")]
     public class ExtraMenuTests
     {
-        private static T Get<T>(object owner, string field) { return DatabaseFixture.Get<T>(owner, field); }
 
         [Fact]
         public void Boomsoortenlijst_ShowsTheSpecies_CopiesThemToTheClipboard_AndCloses()

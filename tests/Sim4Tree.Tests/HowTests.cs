@@ -6,6 +6,7 @@ using Sim4Tree.Classes;
 using Sim4Tree.Forms;
 using Util_Library;
 using Xunit;
+using static Sim4Tree.Tests.DatabaseFixture;
 
 namespace Sim4Tree.Tests
 {
@@ -60,7 +61,6 @@ namespace Sim4Tree.Tests
 
         public void Dispose() { Wizard.Close(); }
 
-        private static T Get<T>(object owner, string field) { return DatabaseFixture.Get<T>(owner, field); }
 
         private static List<string> Column(DataGridView grid, string column) { return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList(); }
 

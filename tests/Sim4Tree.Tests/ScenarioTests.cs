@@ -17,7 +17,6 @@ namespace Sim4Tree.Tests
     [Collection("Database")]
     public class ScenarioTests
     {
-        private static T Get<T>(object owner, string field) { return DatabaseFixture.Get<T>(owner, field); }
 
         private static void SelectRow(Form f, string grid, string column, object value)
         {

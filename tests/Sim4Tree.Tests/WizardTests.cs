@@ -16,10 +16,6 @@ namespace Sim4Tree.Tests
     [Collection("Database")]
     public class WizardTests
     {
-        private static T Get<T>(object owner, string field) { return DatabaseFixture.Get<T>(owner, field); }
-
-
-
         private static string Column(DataGridView grid, string column) { return string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value)); }
 
         private static frmBeheerInit Stap4() { return Wizard.Next<frmBeheerInit>(Wizard.Next<frmNPHtoekennen>(Wizard.Init(Wizard.Uitgangssituatie()))); }

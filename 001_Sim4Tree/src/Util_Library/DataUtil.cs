@@ -953,10 +953,10 @@ namespace Util_Library
         }
 
         // Manage Database Table
-        public void LoadDataGridView(DataGridView dgv, DataTable source)
+        public void LoadDataGridView(DataGridView dgv, object source)
         {
             // Mono binds a grid again when its handle is made and then loses the column settings the
-            // caller makes after this: the grid gets its handle first.
+            // caller makes after this (a DataTable or a BindingSource): the grid gets its handle first.
             IntPtr handle = dgv.Handle;
             dgv.DataSource = source;
         }

@@ -298,12 +298,10 @@ namespace Sim4Tree.Classes
                     scenarioViewDataTable.Columns.Add("Selectie", typeof(bool));
 
                 this.scenarioDataGridView = scenarioDataGridView;
-                // Mono binds a grid again when its handle is made or its data source changes, and
-                // then keeps no column it generated while AutoGenerateColumns is off (as below):
-                // the grid gets its handle first and generates its columns anew on each showing.
-                IntPtr handle = this.scenarioDataGridView.Handle;
+                // Mono keeps no column a grid generated while AutoGenerateColumns is off (as below):
+                // the columns are generated anew on each showing.
                 this.scenarioDataGridView.AutoGenerateColumns = true;
-                this.scenarioDataGridView.DataSource = scenarioBindingSource;
+                DataUtil.Instance.LoadDataGridView(this.scenarioDataGridView, scenarioBindingSource);
 
                 SetColumn("sce_id", false, true, "");
                 SetColumn("sce_decision_making_level", false, true, "");

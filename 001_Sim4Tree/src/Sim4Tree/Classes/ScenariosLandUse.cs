@@ -210,11 +210,7 @@ namespace Sim4Tree.Classes
                 if (addSelectionColumn && (!scenarioViewDataTable.Columns.Contains("Selectie"))) scenarioViewDataTable.Columns.Add("Selectie", typeof(Boolean));
 
                 this.scenarioDataGridView = scenarioDataGridView;
-                // The grid gets its handle before it is bound: Mono binds a grid again when its
-                // handle is made and then drops the columns generated from the data source, as
-                // AutoGenerateColumns is turned off below.
-                IntPtr handle = this.scenarioDataGridView.Handle;
-                this.scenarioDataGridView.DataSource = scenarioBindingSource;
+                Util_Library.DataUtil.Instance.LoadDataGridView(this.scenarioDataGridView, scenarioBindingSource);
 
                 SetColumn("slu_id", false);
                 SetColumn("slu_source", false);

@@ -240,9 +240,6 @@ namespace Sim4Tree.Forms
 		{
 			try
 			{
-				// Mono binds a grid again when its handle is made, which drops the column settings below:
-				// the grids get their handles first.
-				foreach (DataGridView grid in new[] { uxKostenJaarlijksDataGridView, uxKostenTechnischDataGridView, uxBatenStamhoutDataGridView, uxBatenSubsidieDataGridView, uxBatenAndereDataGridView }) { IntPtr handle = grid.Handle; }
 				DataSim4Tree.Instance.KostenBaten_Load_All();
 
 				// *************************************
@@ -255,7 +252,7 @@ namespace Sim4Tree.Forms
 				mKostenJaarlijks_DataTable = DataUtil.Instance.ExecuteSimpleQuery("cost_annual", query);
 
 				mKostenJaarlijks_BindingSource.DataSource = mKostenJaarlijks_DataTable;
-				uxKostenJaarlijksDataGridView.DataSource = mKostenJaarlijks_BindingSource;
+				DataUtil.Instance.LoadDataGridView(uxKostenJaarlijksDataGridView, mKostenJaarlijks_BindingSource);
 
 				mKostenJaarlijks_Next_Id = DataUtil.Instance.GetNewId(mKostenJaarlijks_DataTable, "cog_id");
 				// New rows get viewing orders spaced by ten above the current ones. If GetNewId
@@ -284,7 +281,7 @@ namespace Sim4Tree.Forms
 				mKostenTechnisch_DataTable = DataUtil.Instance.ExecuteSimpleQuery("vi_cost_technical", query);
 
 				mKostenTechnisch_BindingSource.DataSource = mKostenTechnisch_DataTable;
-				uxKostenTechnischDataGridView.DataSource = mKostenTechnisch_BindingSource;
+				DataUtil.Instance.LoadDataGridView(uxKostenTechnischDataGridView, mKostenTechnisch_BindingSource);
 
 				SetColumn(uxKostenTechnischDataGridView, "cts_id", false);
 				SetColumn(uxKostenTechnischDataGridView, "cts_species_id", false);
@@ -319,7 +316,7 @@ namespace Sim4Tree.Forms
 				mBatenStamhout_DataTable = Util_Library.DataUtil.Instance.ExecuteSimpleQuery("vi_benefit_trunk_woud_species", query);
 
 				mBatenStamhout_BindingSource.DataSource = mBatenStamhout_DataTable;
-				uxBatenStamhoutDataGridView.DataSource = mBatenStamhout_BindingSource;
+				DataUtil.Instance.LoadDataGridView(uxBatenStamhoutDataGridView, mBatenStamhout_BindingSource);
 
 				SetColumn(uxBatenStamhoutDataGridView, "btws_id", false);
 				SetColumn(uxBatenStamhoutDataGridView, "btws_species_id", false);
@@ -339,7 +336,7 @@ namespace Sim4Tree.Forms
 				mBatenSubsidie_DataTable = Util_Library.DataUtil.Instance.ExecuteSimpleQuery("vi_benefit_subsidies", query);
 
 				mBatenSubsidie_BindingSource.DataSource = mBatenSubsidie_DataTable;
-				uxBatenSubsidieDataGridView.DataSource = mBatenSubsidie_BindingSource;
+				DataUtil.Instance.LoadDataGridView(uxBatenSubsidieDataGridView, mBatenSubsidie_BindingSource);
 
 				SetColumn(uxBatenSubsidieDataGridView, "bes_id", false);
 				SetColumn(uxBatenSubsidieDataGridView, "bes_info_url_nl", false);
@@ -361,7 +358,7 @@ namespace Sim4Tree.Forms
 				mBatenAndere_DataTable = Util_Library.DataUtil.Instance.ExecuteSimpleQuery("vi_benefit_other", query);
 
 				mBatenAndere_BindingSource.DataSource = mBatenAndere_DataTable;
-				uxBatenAndereDataGridView.DataSource = mBatenAndere_BindingSource;
+				DataUtil.Instance.LoadDataGridView(uxBatenAndereDataGridView, mBatenAndere_BindingSource);
 
 				mBatenAndere_Next_Id = DataUtil.Instance.GetNewId(mBatenAndere_DataTable, "beg_id");
 				// Same spacing rule as for the annual costs: the GetNewId result plus 9 first,
