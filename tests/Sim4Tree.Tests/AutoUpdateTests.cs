@@ -27,7 +27,8 @@ namespace Sim4Tree.Tests
     {
         private readonly string mConfigXml = File.ReadAllText(Dir + "config.xml");
         private readonly string mServerDir = Path.Combine(Path.GetTempPath(), "sim4tree_update_" + Guid.NewGuid().ToString("N"));
-        private readonly string[] mZips = { "Sim4Tree_App_v4_3.zip", "Sim4Tree_DB_v4_3.zip", "Sim4Tree_AutoUpdate_v1_2.zip" };
+        // The auto-update entry is the updater program itself (config autoupdate/updateapp), downloaded as is.
+        private readonly string[] mZips = { "Sim4Tree_App_v4_3.zip", "Sim4Tree_DB_v4_3.zip", "Nep_AutoUpdate.exe" };
         private readonly int mPort;
         private Process mServer;
 
@@ -60,14 +61,15 @@ namespace Sim4Tree.Tests
                 Assert.True(DataUtil.Instance.OpenConnection(Config.Instance.Create_Database_ConnectionString));
         }
 
-        /// <summary>Serves update.xml with this application version and, if asked, the three zips (each holds "zipname.txt").</summary>
+        /// <summary>Serves update.xml with this application version and, if asked, the two zips (each holds "zipname.txt") and the new updater.</summary>
         private void Server(string applicationVersion, bool zips = true)
         {
             File.WriteAllText(mServerDir + "/update.xml", "<settings><download_folder>http://127.0.0.1:" + mPort + "</download_folder>" +
                 "<application><latest_version>" + applicationVersion + "</latest_version><latest_zipfile>" + mZips[0] + "</latest_zipfile></application>" +
                 "<database><latest_version>4.3</latest_version><latest_zipfile>" + mZips[1] + "</latest_zipfile></database>" +
                 "<autoupdate_application><latest_version>1.2</latest_version><latest_zipfile>" + mZips[2] + "</latest_zipfile></autoupdate_application></settings>");
-            foreach (string zip in zips ? mZips : new string[0])
+            if (zips) File.WriteAllText(mServerDir + "/" + mZips[2], "nieuwe updatetool");
+            foreach (string zip in zips ? mZips.Take(2) : new string[0])
             {
                 string content = Directory.CreateDirectory(mServerDir + "/" + zip + "_inhoud").FullName;
                 File.WriteAllText(content + "/" + zip + ".txt", zip);
@@ -132,8 +134,17 @@ namespace Sim4Tree.Tests
             Assert.True(running.HasExited);
             Assert.Equal(mZips, mZips.Where(z => File.Exists(Dir + "AutoUpdate/" + z)));
             Assert.True(File.Exists(Dir + mZips[0] + ".txt"));
-            Assert.False(File.Exists(Dir + mZips[2] + ".txt"));
             Assert.Contains("<last_successful_update>" + DateTime.Now.ToString("yyyy-MM-dd"), File.ReadAllText(Dir + "config.xml"));
+
+            // The next start of the program puts the new updater in place of the old one.
+            using (new Dialogs())
+            using (frmWelkom welkom = new frmWelkom())
+            {
+                welkom.Show();
+                Application.DoEvents();
+            }
+            Assert.Equal("nieuwe updatetool", File.ReadAllText(Dir + "Nep_AutoUpdate.exe"));
+            Assert.Empty(Directory.GetFiles(Dir + "AutoUpdate", "*.exe"));
         }
 
         [Fact]
