@@ -258,6 +258,71 @@ namespace Sim4Tree.Tests
             }
         }
 
+        [Fact]
+        public void Open_InStep1_RestoresItsSettingsAndRulesInEveryStep_AndItsRunGivesItsResults()
+        {
+            Func<string> output = () => Scalar("select count(*) || ' ' || round(sum(odd_derived_2)::numeric, 6) || ' ' || round(sum(odd_derived_41)::numeric, 6) from output_derived_data_n1");
+            Func<string> rules = () => string.Join("|", Parameters.KapregimeVerjongingRegels.List.Select(r => r.SpeciesName + " " + r.ProcentSelectie + " " + r.Bedrijfstijd + " " + r.AantalHectaren));
+            try
+            {
+                Save(Wizard.Run(), New("Open 2030"));
+                Wizard.Close();
+                // Provinces 1 and 2 to 2035, land use 'Gemengd', 2 ha NPH, Zomereik partly felled at 40 years, at most 0.2 ha a year, costs and benefits.
+                frmResultsTable results;
+                using (Dialogs dialogs = new Dialogs(f => f is frmBosBeheer ? WizardTests.Detail(f, "50", "40") : Wizard.Answer(3)(f)))
+                {
+                    results = Wizard.Run(regios: new[] { 1, 2 }, tot: 2035, kostenBaten: true, scenarioLandUseId: 3, dialogs: dialogs, set: f =>
+                    {
+                        if (f is frmNPHtoekennen)
+                        {
+                            Raise(Get<CheckBox>(f, "uxNPHtoekennenCheckBox"), "OnClick");
+                            DataGridView nph = Get<DataGridView>(f, "uxNPHinputDataGridView");
+                            nph.Rows[0].Cells["BerekendOpp"].Value = 2;
+                            Raise(nph, "OnCellEndEdit", new DataGridViewCellEventArgs(nph.Columns["BerekendOpp"].Index, 0));
+                        }
+                        if (!(f is frmBeheerInit)) return;
+                        DataGridView grid = Get<DataGridView>(f, "uxKapregimeVerjongingDataGridView");
+                        Util.DataGridViewSetCurrentRow(grid, grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["uxKapregimeVerjongingSpeciesNameColumn"].Value.ToString() == "Zomereik").Index);
+                        Wizard.Click(f, "uxKapregimeVerjongingDetaillerenToolStripButton");
+                        Get<RadioButton>(f, "uxMaxGekapteOppervlakteRadioButton").Checked = true;
+                        Get<TextBox>(f, "uxMaxGekapteOppervlakteTextBox").Text = "0.2";
+                    });
+                }
+                Save(results, New("Open 2035"));
+                string regels = rules(), resultaat = output();
+                Wizard.Close();
+
+                using (new Dialogs(f =>
+                {
+                    if (!(f is frmScenario)) return Wizard.Answer()(f);
+                    SelectRow(f, "uxScenarioN1DataGridView", "sce_name", "Open 2035");
+                    Get<ToolStripButton>(f, "uxOKToolStripButton").PerformClick();
+                    return DialogResult.None;
+                }))
+                {
+                    frmUitgangssituatie stap1 = Wizard.Uitgangssituatie(naam: "Nieuw");
+                    Get<Button>(stap1, "uxScenarioOpenenButton").PerformClick();
+                    Assert.Equal("Open 2035 Gemengd", Get<TextBox>(stap1, "uxScenarioNaamTextBox").Text + " " + Get<TextBox>(stap1, "uxScenarioLandUseTextBox").Text);
+                    frmInit stap2 = Wizard.Next<frmInit>(stap1);
+                    Assert.Equal("1 2 2035", string.Join(" ", Util.CheckedListBoxValuesToIntList(Get<CheckedListBox>(stap2, "uxRegioCheckedListBox"))) + " " + Get<ComboBox>(stap2, "uxSimulatieduurComboBox").Text);
+                    frmBeheerInit stap4 = Wizard.Next<frmBeheerInit>(Wizard.Next<frmNPHtoekennen>(stap2));
+                    Assert.Equal("0.2", Get<TextBox>(stap4, "uxMaxGekapteOppervlakteTextBox").Text);
+                    Assert.Equal(regels, rules());
+                    frmKostenBatenBedragen stap5 = Wizard.Next<frmKostenBatenBedragen>(stap4);
+                    Assert.True(Get<CheckBox>(stap5, "uxKostenBatenBerekenTijdensSimulatieCheckBox").Checked);
+                    Wizard.Next<frmResultsTable>(stap5);
+                }
+                Assert.Equal(resultaat, output());
+            }
+            finally
+            {
+                Wizard.Close();
+                Bebossing.Instance.Delete_Alle_Pixels();
+                Parameters.NPH.ClearPixelsAndList();
+                Delete("sce_name like 'Open 20%'");
+            }
+        }
+
         /// <summary>The results screen's "Exporteer scenario" into file.</summary>
         private static void Export(frmResultsTable results, string file)
         {

@@ -21,7 +21,7 @@ namespace Sim4Tree.Tests
         private static frmBeheerInit Stap4() { return Wizard.Next<frmBeheerInit>(Wizard.Next<frmNPHtoekennen>(Wizard.Init(Wizard.Uitgangssituatie()))); }
 
         /// <summary>In frmBosBeheer: part of the species (percentage, region ids of a region type) with a custom rotation.</summary>
-        private static DialogResult Detail(Form f, string procent, string bedrijfstijd, string regioType = null, int regio = 0)
+        internal static DialogResult Detail(Form f, string procent, string bedrijfstijd, string regioType = null, int regio = 0)
         {
             if (regioType != null)
             {

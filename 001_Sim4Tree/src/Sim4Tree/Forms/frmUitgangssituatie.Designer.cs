@@ -30,6 +30,7 @@ namespace Sim4Tree.Forms
             this.uxScenarioLandUseButton = new System.Windows.Forms.Button();
             this.uxScenarioNaamTextBox = new System.Windows.Forms.TextBox();
             this.uxScenarioNaamLabel = new System.Windows.Forms.Label();
+            this.uxScenarioOpenenButton = new System.Windows.Forms.Button();
             this.uxVraagTypeGroupBox.SuspendLayout();
             this.uxBeslissingsniveauGroupBox.SuspendLayout();
             this.uxScenarioGroupBox.SuspendLayout();
@@ -126,9 +127,10 @@ namespace Sim4Tree.Forms
             this.uxScenarioGroupBox.Controls.Add(this.uxScenarioLandUseButton);
             this.uxScenarioGroupBox.Controls.Add(this.uxScenarioNaamTextBox);
             this.uxScenarioGroupBox.Controls.Add(this.uxScenarioNaamLabel);
+            this.uxScenarioGroupBox.Controls.Add(this.uxScenarioOpenenButton);
             this.uxScenarioGroupBox.Location = new System.Drawing.Point(11, 263);
             this.uxScenarioGroupBox.Name = "uxScenarioGroupBox";
-            this.uxScenarioGroupBox.Size = new System.Drawing.Size(660, 100);
+            this.uxScenarioGroupBox.Size = new System.Drawing.Size(660, 135);
             this.uxScenarioGroupBox.TabIndex = 3;
             this.uxScenarioGroupBox.TabStop = false;
             this.uxScenarioGroupBox.Text = "Scenario";
@@ -165,6 +167,16 @@ namespace Sim4Tree.Forms
             this.uxScenarioLandUseTextBox.ReadOnly = true;
             this.uxScenarioLandUseTextBox.Size = new System.Drawing.Size(420, 23);
             this.uxScenarioLandUseTextBox.TabIndex = 3;
+            // 
+            // uxScenarioOpenenButton
+            // 
+            this.uxScenarioOpenenButton.Location = new System.Drawing.Point(11, 92);
+            this.uxScenarioOpenenButton.Name = "uxScenarioOpenenButton";
+            this.uxScenarioOpenenButton.Size = new System.Drawing.Size(200, 29);
+            this.uxScenarioOpenenButton.TabIndex = 4;
+            this.uxScenarioOpenenButton.Text = "Scenario openen...";
+            this.uxScenarioOpenenButton.UseVisualStyleBackColor = true;
+            this.uxScenarioOpenenButton.Click += new System.EventHandler(this.uxScenarioOpenenButton_Click);
             // 
             // frmUitgangssituatie
             // 
@@ -204,5 +216,6 @@ namespace Sim4Tree.Forms
         private System.Windows.Forms.TextBox uxScenarioNaamTextBox;
         private System.Windows.Forms.Button uxScenarioLandUseButton;
         private System.Windows.Forms.TextBox uxScenarioLandUseTextBox;
+        private System.Windows.Forms.Button uxScenarioOpenenButton;
     }
 }

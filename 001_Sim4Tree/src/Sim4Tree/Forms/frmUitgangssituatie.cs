@@ -126,6 +126,26 @@ namespace Sim4Tree.Forms
         }
 
         /// <summary>
+        /// Opent een bewaard scenario: al zijn keuzes gaan naar Parameters en de volgende stappen
+        /// tonen ze; stap 4 houdt zijn regels (IsGeladenScenario). Annuleren verandert niets.
+        /// </summary>
+        private void uxScenarioOpenenButton_Click(object sender, EventArgs e)
+        {
+            frmScenario f = new frmScenario();
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                Scenario scenario = DataSim4Tree.Instance.Scenario_Load(f.Gekozen_Scenario_Id);
+                scenario.ScenarioToParameters();
+                // frmScenario zette de pixeltabel van het scenario klaar, zonder natuurpercelen.
+                Parameters.NPH.Execute();
+                Parameters.ScenarioNaam = scenario.Naam;
+                Parameters.IsGeladenScenario = true;
+                this.uxBosComboBox.SelectedValue = Parameters.BosId;
+                this.LoadParameters();
+            }
+        }
+
+        /// <summary>
         /// Bossen kunnen daar hernoemd, verwijderd of bebost worden, dus de lijst wordt nadien
         /// opnieuw gevuld; de keuze blijft staan zolang het bos bestaat.
         /// </summary>
