@@ -120,11 +120,13 @@ namespace Sim4Tree.Tests
                     mAnswered.Add(f);
                     Seen.Add(Text(f));
                     // Answered from the message queue, not inside Tick, so that a dialog the answer
-                    // opens in turn is answered too.
+                    // opens in turn is answered too. An answer that throws closes its dialog (Abort),
+                    // so that the test goes on and fails instead of waiting for the dialog forever.
                     f.BeginInvoke(new Action(() =>
                     {
-                        DialogResult result = answer(f);
-                        if (result != DialogResult.None) f.DialogResult = result;
+                        DialogResult result = DialogResult.Abort;
+                        try { result = answer(f); }
+                        finally { if (result != DialogResult.None) f.DialogResult = result; }
                     }));
                 }
             };
