@@ -360,23 +360,28 @@ namespace Sim4Tree.Tests
             }
         }
 
-        [Fact]
-        public void LandUse_ChosenInStep1_AddsTheAfforestationRule_AndAppliesItsAfforestationAndDeforestationPerTimeStep()
+        /// <summary>
+        /// 'Ontbossing' (2): 4 afforestation pixels, simulated pixels deforested at the time steps 1, 2 and 4 (the one of
+        /// step 3 has an undefined site class); 'Gemengd' (3): 12 afforestation pixels, deforestation at the steps 2, 3 and 4.
+        /// </summary>
+        [Theory]
+        [InlineData(2, "Ontbossing", 4, "1 2 4")]
+        [InlineData(3, "Gemengd", 12, "2 3 4")]
+        public void LandUse_ChosenInStep1_AddsTheAfforestationRule_AndAppliesItsAfforestationAndDeforestationPerTimeStep(int id, string naam, int ha, string ontbost)
         {
             try
             {
-                // 'Gemengd' (3): 12 afforestation pixels, and pixels deforested at the time steps 2, 3 and 4.
-                using (Dialogs dialogs = new Dialogs(Wizard.Answer(3)))
+                using (Dialogs dialogs = new Dialogs(Wizard.Answer(id)))
                 {
-                    Wizard.Run(regios: new[] { 1, 2 }, tot: 2040, scenarioLandUseId: 3, dialogs: dialogs);
-                    Assert.Contains("12 hectaren nieuw bos behorend tot landgebruikscenario 'Gemengd' werden automatisch virtueel gecreëerd.", dialogs.All);
+                    Wizard.Run(regios: new[] { 1, 2 }, tot: 2040, scenarioLandUseId: id, dialogs: dialogs);
+                    Assert.Contains(ha + " hectaren nieuw bos behorend tot landgebruikscenario '" + naam + "' werden automatisch virtueel gecreëerd.", dialogs.All);
                 }
-                Assert.Equal("Gemengd", Parameters.ScenarioLandUseName);
+                Assert.Equal(naam, Parameters.ScenarioLandUseName);
                 Assert.True(Parameters.KapregimeVerjongingRegels.SpeciesExistsInList(Bebossing.Instance.Bebossing_SpeciesId));
-                Assert.Equal("12 12", Scalar("select count(*) || ' ' || (select count(*) from pxl_s where pxl_aff > 0) from output_hard_data where ohd_time_step = 0 and ohd_species_id = 80"));
+                Assert.Equal(ha + " " + ha, Scalar("select count(*) || ' ' || (select count(*) from pxl_s where pxl_aff > 0) from output_hard_data where ohd_time_step = 0 and ohd_species_id = 80"));
                 // Each simulated pixel that the scenario deforests is felled in its time step.
                 Assert.Equal("0", Scalar("select count(*) filter (where not ohd_chop_down) from output_hard_data join pxl_s on pxl_id = ohd_pixel_id where pxl_def > 0 and pxl_def = ohd_time_step"));
-                Assert.Equal("2 3 4", Scalar("select string_agg(distinct ohd_time_step::text, ' ') from output_hard_data join pxl_s on pxl_id = ohd_pixel_id where pxl_def > 0 and pxl_def = ohd_time_step"));
+                Assert.Equal(ontbost, Scalar("select string_agg(distinct ohd_time_step::text, ' ') from output_hard_data join pxl_s on pxl_id = ohd_pixel_id where pxl_def > 0 and pxl_def = ohd_time_step"));
             }
             finally
             {

@@ -18,7 +18,12 @@ namespace Sim4Tree.Tests
     {
         private static string Column(DataGridView grid, string column) { return string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value)); }
 
-        private static frmBeheerInit Stap4() { return Wizard.Next<frmBeheerInit>(Wizard.Next<frmNPHtoekennen>(Wizard.Init(Wizard.Uitgangssituatie()))); }
+        private static frmBeheerInit Stap4(string opbrengsttabel = null)
+        {
+            frmInit stap2 = Wizard.Init(Wizard.Uitgangssituatie());
+            if (opbrengsttabel != null) Get<ComboBox>(stap2, "uxModelYearComboBox").SelectedItem = opbrengsttabel;
+            return Wizard.Next<frmBeheerInit>(Wizard.Next<frmNPHtoekennen>(stap2));
+        }
 
         /// <summary>In frmBosBeheer: part of the species (percentage, region ids of a region type) with a custom rotation.</summary>
         private static DialogResult Detail(Form f, string procent, string bedrijfstijd, string regioType = null, int regio = 0)
@@ -238,14 +243,17 @@ namespace Sim4Tree.Tests
             }
         }
 
-        [Fact]
-        public void Step4_DetailingARule_InFrmBosBeheerAndItsDialogs_AddsADetailRule()
+        /// <summary>The diameter chart opens for the standard rule and for hoogdunning, with either yield-table year.</summary>
+        [Theory]
+        [InlineData("VL 2020")]
+        [InlineData("NL & VL 1996")]
+        public void Step4_DetailingARule_InFrmBosBeheerAndItsDialogs_AddsADetailRule(string opbrengsttabel)
         {
             List<string> geopend = new List<string>();
             using (new Dialogs(f =>
             {
                 if (f is frmBosOverzichtsStatistieken) geopend.Add(Get<TextBox>(f, "uxTotaalOppBosTextBox").Text + " ha");
-                if (f is frmDoeldiameter) geopend.Add(Get<DataGridView>(f, "uxDoeldiameterDataGridView").RowCount > 0 ? "diameters" : "");
+                if (f is frmDoeldiameter) geopend.Add(Get<DataGridView>(f, "uxDoeldiameterDataGridView").RowCount > 0 ? "diameters " + Get<DataGridView>(f, "uxDoeldiameterDataGridView").Rows[0].Cells[0].Value : "");
                 if (f is frmBeheerscenariosTonen) geopend.Add(Column(Get<DataGridView>(f, "uxBeheerscenariosDataGridView"), "mms_long_description_nl").Split('|')[0]);
                 if (!(f is frmBosBeheer)) return DialogResult.OK;
                 Get<RadioButton>(f, "uxBeheerregiosRadioButton").Checked = true;
@@ -255,6 +263,7 @@ namespace Sim4Tree.Tests
                 Get<Button>(f, "uxDoeldiameterToonGrafiekButton").PerformClick();
                 Get<RadioButton>(f, "uxHistorischActueelBeheerAangepastRadioButton").Checked = true;
                 Get<Button>(f, "uxHistorischActueelBeheerListViewButton").PerformClick();
+                Get<Button>(f, "uxDoeldiameterToonGrafiekButton").PerformClick();
                 Get<RadioButton>(f, "uxTijdstipKappenDoeldiameterRadioButton").Checked = true;
                 Get<ComboBox>(f, "uxTijdstipKappenDoeldiameterComboBox").Text = "36";
                 Get<Button>(f, "uxOKButton").PerformClick();
@@ -263,13 +272,13 @@ namespace Sim4Tree.Tests
             {
                 try
                 {
-                    frmBeheerInit stap4 = Stap4();
+                    frmBeheerInit stap4 = Stap4(opbrengsttabel);
                     DataGridView grid = Get<DataGridView>(stap4, "uxKapregimeVerjongingDataGridView");
                     Util.DataGridViewSetCurrentRow(grid, Column(grid, "uxKapregimeVerjongingSpeciesNameColumn").Split('|').ToList().IndexOf("Grove den"));
                     Wizard.Click(stap4, "uxKapregimeVerjongingDetaillerenToolStripButton");
 
                     Assert.Equal(new[] { Scalar("SELECT count(*) FROM pixel WHERE pxl_data_level = 1 AND pxl_species_id = 1 AND pxl_province_id = 1 AND pxl_management_region_id = 2") + " ha",
-                        "diameters", "hoogdunning met kaalkap, open stand" }, geopend);
+                        "diameters 32", "hoogdunning met kaalkap, open stand", "diameters 33" }, geopend);
                     KapregimeVerjongingRegel detail = Parameters.KapregimeVerjongingRegels.List.Single(r => r.SpeciesId == 1 && !r.RestStandaard);
                     Assert.Equal(new object[] { "Beheerregios: Zuiderkempen", 50, "hoogdunning met kaalkap, open stand", "Bij doeldiameter 36 cm" },
                         new object[] { detail.Subregio.ToString().Trim(), detail.ProcentSelectie, detail.Beheer.ToString(), detail.Bedrijfstijd.ToString() });

@@ -160,8 +160,8 @@ INSERT INTO area_combination SELECT DISTINCT pxl_province_id, pxl_management_reg
 INSERT INTO scenario_land_use VALUES
   (1, 'Sim4Tree testdata', 'Bosuitbreiding', 'Forest expansion', '+12 ha bos tegen 2050', '+12 ha forest by 2050', 'Landbouwgrond naast bestaand bos wordt bebost',
    'Farmland next to existing forest is afforested', 'Niet bos naar bos', 'Non-forest to forest', 30, 48, 60, 12, 0),
-  (2, 'Sim4Tree testdata', 'Ontbossing', 'Deforestation', '-6 ha bos tegen 2040', '-6 ha forest by 2040', 'Bos langs een nieuwe weg verdwijnt',
-   'Forest along a new road disappears', 'Bos naar niet bos', 'Forest to non-forest', 30, 48, 42, 0, 6),
+  (2, 'Sim4Tree testdata', 'Ontbossing', 'Deforestation', '-6 ha bos tegen 2040', '-6 ha forest by 2040', 'Bos langs een nieuwe weg verdwijnt, 4 ha wordt elders gecompenseerd',
+   'Forest along a new road disappears, 4 ha is compensated elsewhere', 'Bos naar niet bos', 'Forest to non-forest', 30, 48, 46, 4, 6),
   (3, 'Sim4Tree testdata', 'Gemengd', 'Mixed', '+12 ha en -6 ha bos', '+12 ha and -6 ha forest', 'Bebossing en ontbossing samen',
    'Afforestation and deforestation together', 'Beide richtingen', 'Both directions', 30, 48, 54, 12, 6);
 INSERT INTO pxl_s1
@@ -170,6 +170,12 @@ SELECT 2000 + n, 150000 + 100 * i, 200000 - 100 * j, CASE WHEN i < 2 THEN 1 WHEN
   false, false, NULL, NULL, random(), 0, 1 + (n - 1) % 6, 0
 FROM (SELECT n, (n - 1) % 6 AS i, 6 + (n - 1) / 6 AS j FROM generate_series(1, 12) n) p;
 INSERT INTO pxl_s2 SELECT p.*, 0, 1 + (pxl_id / 8) % 4 FROM pixel p WHERE pxl_data_level = 1 AND pxl_id % 8 = 3 AND pxl_species_id < 80;
+-- its compensation: 4 afforestation candidates (ranks 1..4), two in each province
+INSERT INTO pxl_s2
+SELECT 2100 + n, 150000 + 100 * i, 200000 - 100 * j, CASE WHEN i < 2 THEN 1 WHEN i < 4 THEN 2 ELSE 3 END, 2, 2, CASE WHEN i < 4 THEN 1 ELSE 2 END,
+  1 + n % 4, 95, CASE WHEN i < 4 THEN 1 ELSE 2 END, 1, 4, 0, false, 0, 1, NULL, NULL, NULL, NULL, (1500 + i) - (2000 - j) * 2367 + 5775259,
+  false, false, NULL, NULL, random(), 0, n, 0
+FROM (SELECT n, 1 + n AS i, 8 AS j FROM generate_series(1, 4) n) p;
 INSERT INTO pxl_s3 SELECT * FROM pxl_s1;
 INSERT INTO pxl_s3 SELECT p.*, 0, 2 + (pxl_id / 8) % 3 FROM pixel p WHERE pxl_data_level = 1 AND pxl_id % 8 = 6 AND pxl_species_id < 80;
 
