@@ -159,10 +159,14 @@ namespace Sim4Tree.Tests
                     dialogs.Seen.Select(s => s.Replace("\r", "").Replace("\n", "\r\n")));
                 Assert.Same(stap2, Wizard.Step<frmHow_SelectScenarios>());
 
-                // A scenario renamed meanwhile (as Scenariobeheer does) shows after "Scenario's herladen".
+                // A scenario renamed meanwhile (as Scenariobeheer does) shows after "Scenario's herladen", also with a
+                // selection cell being edited (as a tick by mouse leaves it); the ticks are cleared.
                 DataSim4Tree.Instance.ScenarioUpdateName(mScenarios.Ids["Hoe C"], "Hoe C2");
+                grid.CurrentCell = grid.Rows[0].Cells["Selectie"];
+                grid.BeginEdit(true);
                 Wizard.Click(stap2, "uxRefreshToolStripButton");
                 Assert.Contains("Hoe C2", Column(grid, "sce_name"));
+                Assert.All(Column(grid, "Selectie"), v => Assert.Equal("", v));
                 DataSim4Tree.Instance.ScenarioUpdateName(mScenarios.Ids["Hoe C"], "Hoe C");
                 Wizard.Click(stap2, "uxRefreshToolStripButton");
 
@@ -191,6 +195,9 @@ namespace Sim4Tree.Tests
                 using (Dialogs dialogs = new Dialogs())
                 {
                     frmHow_SetCriteria stap3 = Criteria();
+                    // Both number boxes show their digits beside their spin buttons, not under them.
+                    foreach (NumericUpDown getal in new[] { "uxCriteriaGewichtNumericUpDown", "uxMaxNumberOfIterationsNumericUpDown" }.Select(n => Get<NumericUpDown>(stap3, n)))
+                        Assert.True(getal.Controls.OfType<TextBox>().Single().Right <= getal.Controls.Cast<Control>().Single(c => !(c is TextBox)).Left);
                     ToolStripButton volgende = Get<ToolStripButton>(stap3, "uxVolgendeStapToolStripButton");
                     Criterium(stap3, "Voorraad", 70);
                     Assert.False(volgende.Enabled);

@@ -341,6 +341,12 @@ namespace Sim4Tree.Tests
                 DataGridView data = Get<DataGridView>(results, "uxResultsDataGridView");
                 Assert.Equal(new[] { "Jaar", "Oppervlakte (ha)", "Totaal jaarlijkse kosten (€)" }, Headers(data).Take(3));
                 Assert.NotEqual(0, Convert.ToDouble(data.Rows[0].Cells[2].Value));
+                // Scrolled to its last column, the grid shows the costs and benefits per species next.
+                data.CurrentCell = data.Rows[0].Cells[data.ColumnCount - 1];
+                Get<RadioButton>(results, "uxDataPerSoortRadioButton").Checked = true;
+                Click(results, "uxDataToonButton");
+                Assert.Equal(new[] { "Jaar", "Soort" }, Headers(data).Take(2));
+                Assert.NotEmpty(Column(data, 1));
                 Assert.Empty(dialogs.Seen);
             }
 

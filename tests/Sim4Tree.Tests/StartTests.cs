@@ -45,6 +45,39 @@ namespace Sim4Tree.Tests
         }
 
         [Fact]
+        public void Afsluiten_OnTheWelcomeForm_EndsTheProgram()
+        {
+            // A registered user: no registration dialog before the welcome form.
+            DataUtil.Instance.ExecuteSimpleDelete("delete from registraties");
+            DataUtil.Instance.ExecuteSimpleInsert("insert into registraties (naam, voornaam, email, opmerking, eerstekeer, voorwaarden, geregistreerd) values ('', '', '', '', false, false, false)");
+            Process program = Process.Start(new ProcessStartInfo("mono", "Sim4Tree.exe") { WorkingDirectory = DatabaseFixture.Dir, UseShellExecute = false });
+            try
+            {
+                // Its welcome window is the one shown (this test process keeps hidden ones of the same name).
+                string welkom = "search --onlyvisible --name \"^Sim4Tree versie " + Util.ApplicationProductVersion() + "$\"";
+                bool getoond = false;
+                for (int i = 0; i < 120 && !getoond; i++)
+                {
+                    Thread.Sleep(500);
+                    try { DatabaseFixture.Run("xdotool", welkom); getoond = true; }
+                    catch (Xunit.Sdk.TrueException) { }
+                }
+                Assert.True(getoond);
+                Thread.Sleep(2000);
+                // "Afsluiten" lies at the right end of the 1346 px toolbar: the window gets that width and moves left
+                // until the button is on xvfb-run's 1280 px screen.
+                DatabaseFixture.Run("xdotool", welkom + " windowsize 1346 715 windowmove -- -100 0");
+                Thread.Sleep(1000);
+                DatabaseFixture.Run("xdotool", "mousemove 1201 12 click 1");
+                Assert.True(program.WaitForExit(20000), "the program still runs after Afsluiten");
+            }
+            finally
+            {
+                if (!program.HasExited) program.Kill();
+            }
+        }
+
+        [Fact]
         public void Start_WithAWrongDatabasePassword_ShowsTheErrorAndEnds()
         {
             string config = File.ReadAllText(DatabaseFixture.Dir + "config.xml");

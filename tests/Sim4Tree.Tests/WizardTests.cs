@@ -43,6 +43,8 @@ namespace Sim4Tree.Tests
                 try
                 {
                     frmBeheerInit stap4 = Wizard.Next<frmBeheerInit>(Wizard.Next<frmNPHtoekennen>(Wizard.Init(Wizard.Uitgangssituatie(naam: "Heen en terug"))));
+                    // The toolbar shows the step title at its designed width.
+                    Assert.Equal(395, Get<ToolStripTextBox>(stap4, "uxStapTitelToolStripTextBox").TextBox.Width);
                     // Back from step 4 goes through step 3 (level 1) to step 2, which shows the saved region ...
                     Wizard.Click(stap4, "uxVorigeStapToolStripButton");
                     Wizard.Click(Wizard.Step<frmNPHtoekennen>(), "uxVorigeStapToolStripButton");
@@ -473,7 +475,8 @@ namespace Sim4Tree.Tests
             Get<RadioButton>(f, jaar == "" ? "uxJaarlijksRadioButton" : "uxBepaaldJaarRadioButton").Checked = true;
             Get<TextBox>(f, "uxBepaaldJaarTextBox").Text = jaar;
             Get<Button>(f, "uxOKButton").PerformClick();
-            return DialogResult.None;
+            // A refused amount or year leaves the dialog open: cancel it.
+            return f.DialogResult == DialogResult.OK ? DialogResult.None : DialogResult.Cancel;
         }
 
         /// <summary>In BewaarKostenBaten: the name and OK (a refused name leaves the dialog open: cancel it).</summary>

@@ -95,6 +95,8 @@ namespace Sim4Tree
 
                 //Show startup form
                 mStartupForm = new Forms.frmWelkom();
+                // Mono posts the quit message to the welcome form's window: a DoEvents after it closed takes it and Application.Exit's is dropped, so Run would not return.
+                Application.Idle += (sender, e) => { if (mStartupForm.IsDisposed) Environment.Exit(0); };
                 Application.Run(mStartupForm);
             }
             else

@@ -94,6 +94,8 @@ namespace Sim4Tree.Forms
     private void uxRefreshToolStripButton_Click(object sender, EventArgs e)
     {
       ZetWaitCursor();
+      // Mono leaves the cell a tick left current (and in edit) in the reloaded rows, which lack the selection column: none first.
+      uxScenarioDataGridView.CurrentCell = null;
       Parameters.Scenarios.RefreshScenariosFromDatabase();
       // Mono keeps no column of a grid whose new table is bound with AutoGenerateColumns off, so
       // the reloaded table is shown again (with its selection column), as ConfigureUI does.

@@ -30,6 +30,9 @@ namespace Sim4Tree.Forms
         private void ConfigureUI()
         {
             uxStapTitelToolStripTextBox.Text = "Hoe-vraag stap 3: plaats criteria";
+            // Mono docks a NumericUpDown's text box (Controls[1]) over its spin buttons, which hide the right-aligned digits; in front it docks beside them.
+            uxCriteriaGewichtNumericUpDown.Controls[1].BringToFront();
+            uxMaxNumberOfIterationsNumericUpDown.Controls[1].BringToFront();
 
             // ============================================================================
             // Load Criteria

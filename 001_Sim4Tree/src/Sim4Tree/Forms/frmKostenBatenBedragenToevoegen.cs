@@ -90,8 +90,7 @@ namespace Sim4Tree.Forms
             else
             { 
                 MessageBox.Show("Error: " + Util_Library.Util.NL(1) + CorrectMessage, "Sim4Tree Error", MessageBoxButtons.OK, MessageBoxIcon.Error); 
-                // The OK button's designer DialogResult would otherwise close the dialog;
-                // resetting to None keeps it open so the user can correct the input.
+                // None keeps the dialog open so the user can correct the input.
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
             }
         }
@@ -142,7 +141,8 @@ namespace Sim4Tree.Forms
             // 
             // uxOKButton
             // 
-            this.uxOKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            // Mono closes a dialog as soon as its button sets DialogResult, before uxOKButton_Click can refuse the input: the handler sets it.
+            this.uxOKButton.DialogResult = System.Windows.Forms.DialogResult.None;
             this.uxOKButton.Enabled = false;
             this.uxOKButton.Image = ((System.Drawing.Image)(resources.GetObject("uxOKButton.Image")));
             this.uxOKButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;

@@ -70,6 +70,8 @@ namespace Sim4Tree.Forms
             try
             {
                 ZetWaitCursor();
+                // Mono paints a grid scrolled to the right from that column on, also once its columns are gone: back to the first column first.
+                if (uxResultsDataGridView.RowCount > 0) uxResultsDataGridView.CurrentCell = uxResultsDataGridView[0, 0];
                 uxResultsDataGridView.DataSource = null;
                 // Lets the emptied grid repaint before the query blocks the UI thread.
                 Application.DoEvents();

@@ -54,6 +54,8 @@ namespace Sim4Tree.Forms
             this.FontScaleSizeUsingDpiX(120); //Control + (child)controls
             this.uxWizardToolStrip.FontScaleSizeUsingDpiX(120);
             this.uxStapTitelToolStripTextBox.Font = this.uxStapTitelToolStripTextBox.Font.FontScaleSizeUsingDpiX(120);
+            // Mono sizes a toolstrip text box by its text box's preferred size, not by its Size (AutoSize is off): the designed width as minimum.
+            this.uxStapTitelToolStripTextBox.TextBox.MinimumSize = new System.Drawing.Size(this.uxStapTitelToolStripTextBox.Width, 0);
 
             this.Text = Config.Instance.Application_Title + " versie " + Util_Library.Util.ApplicationProductVersion();  
         }
