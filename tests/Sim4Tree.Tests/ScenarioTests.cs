@@ -273,13 +273,7 @@ namespace Sim4Tree.Tests
                 {
                     results = Wizard.Run(regios: new[] { 1, 2 }, tot: 2035, kostenBaten: true, scenarioLandUseId: 3, dialogs: dialogs, set: f =>
                     {
-                        if (f is frmNPHtoekennen)
-                        {
-                            Raise(Get<CheckBox>(f, "uxNPHtoekennenCheckBox"), "OnClick");
-                            DataGridView nph = Get<DataGridView>(f, "uxNPHinputDataGridView");
-                            nph.Rows[0].Cells["BerekendOpp"].Value = 2;
-                            Raise(nph, "OnCellEndEdit", new DataGridViewCellEventArgs(nph.Columns["BerekendOpp"].Index, 0));
-                        }
+                        if (f is frmNPHtoekennen) WizardTests.Nph(f, 2);
                         if (!(f is frmBeheerInit)) return;
                         DataGridView grid = Get<DataGridView>(f, "uxKapregimeVerjongingDataGridView");
                         Util.DataGridViewSetCurrentRow(grid, grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["uxKapregimeVerjongingSpeciesNameColumn"].Value.ToString() == "Zomereik").Index);

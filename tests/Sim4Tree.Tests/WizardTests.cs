@@ -25,6 +25,16 @@ namespace Sim4Tree.Tests
             return Wizard.Next<frmBeheerInit>(Wizard.Next<frmNPHtoekennen>(stap2));
         }
 
+        /// <summary>In step 3: NPH on, with ha hectares of the first species; returns the step's grid.</summary>
+        internal static DataGridView Nph(Form stap3, int ha)
+        {
+            Raise(Get<CheckBox>(stap3, "uxNPHtoekennenCheckBox"), "OnClick");
+            DataGridView grid = Get<DataGridView>(stap3, "uxNPHinputDataGridView");
+            grid.Rows[0].Cells["BerekendOpp"].Value = ha;
+            Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["BerekendOpp"].Index, 0));
+            return grid;
+        }
+
         /// <summary>In frmBosBeheer: part of the species (percentage, region ids of a region type) with a custom rotation.</summary>
         internal static DialogResult Detail(Form f, string procent, string bedrijfstijd, string regioType = null, int regio = 0)
         {
@@ -195,10 +205,7 @@ namespace Sim4Tree.Tests
                 try
                 {
                     frmNPHtoekennen stap3 = Wizard.Next<frmNPHtoekennen>(Wizard.Init(Wizard.Uitgangssituatie()));
-                    Raise(Get<CheckBox>(stap3, "uxNPHtoekennenCheckBox"), "OnClick", EventArgs.Empty);
-                    DataGridView grid = Get<DataGridView>(stap3, "uxNPHinputDataGridView");
-                    grid.Rows[0].Cells["BerekendOpp"].Value = 2;
-                    Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(grid.Columns["BerekendOpp"].Index, 0));
+                    DataGridView grid = Nph(stap3, 2);
                     Get<CheckBox>(stap3, "uxRestrictionCheckBox").Checked = true;
                     object soort = grid.Rows[0].Cells["Soort"].Value;
 
