@@ -160,6 +160,23 @@ namespace Sim4Tree.Tests
             Assert.Equal("2026 - 2030", chart.Series.Single().Name);
             Assert.Equal(new[] { "Beuk FF18B05E", "Grove den ", "Populier FFFFAD5A", "Wintereik ", "Zomereik " },
                 chart.Series[0].Points.Select(p => p.AxisLabel + " " + (p.Color.IsEmpty ? "" : p.Color.ToArgb().ToString("X8"))));
+
+            // Narrowed and scrolled to its last column, the grid is emptied for another variable and shows that one next.
+            results.uxMainTabControl.SelectedIndex = 2;
+            Get<SplitContainer>(results, "uxGrafiekSplitContainer").SplitterDistance = 60;
+            Application.DoEvents();
+            // The scrollbar dragged to its end, as a user does.
+            HScrollBar bar = grid.Controls.OfType<HScrollBar>().Single();
+            bar.Value = bar.Maximum - bar.LargeChange + 1;
+            Raise(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value));
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Select(Get<ComboBox>(results, "uxGrafiekVariabeleComboBox"), "Oppervlakte");
+                Click(results, "uxGrafiekToonButton");
+                Assert.Empty(dialogs.Seen);
+            }
+            Assert.Equal(new[] { "Jaar", "Soort", "Oppervlakte (ha)" }, Headers(grid));
+            Assert.StartsWith("Oppervlakte (ha)", chart.Titles[0].Text);
         }
 
         [Fact]
