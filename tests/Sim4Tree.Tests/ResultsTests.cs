@@ -165,10 +165,7 @@ namespace Sim4Tree.Tests
             results.uxMainTabControl.SelectedIndex = 2;
             Get<SplitContainer>(results, "uxGrafiekSplitContainer").SplitterDistance = 60;
             Application.DoEvents();
-            // The scrollbar dragged to its end, as a user does.
-            HScrollBar bar = grid.Controls.OfType<HScrollBar>().Single();
-            bar.Value = bar.Maximum - bar.LargeChange + 1;
-            Raise(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value));
+            ScrollToEnd(grid);
             using (Dialogs dialogs = new Dialogs())
             {
                 Select(Get<ComboBox>(results, "uxGrafiekVariabeleComboBox"), "Oppervlakte");
@@ -177,6 +174,14 @@ namespace Sim4Tree.Tests
             }
             Assert.Equal(new[] { "Jaar", "Soort", "Oppervlakte (ha)" }, Headers(grid));
             Assert.StartsWith("Oppervlakte (ha)", chart.Titles[0].Text);
+        }
+
+        /// <summary>Drags the grid's horizontal scrollbar to its end, as a user does.</summary>
+        private static void ScrollToEnd(DataGridView grid)
+        {
+            HScrollBar bar = grid.Controls.OfType<HScrollBar>().Single();
+            bar.Value = bar.Maximum - bar.LargeChange + 1;
+            Raise(bar, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value));
         }
 
         [Fact]
@@ -439,6 +444,15 @@ namespace Sim4Tree.Tests
                 string.Join(",", Column(grid, grid.Columns["leeftijd"].Index)));
             Get<Button>(raw, "uxCopyTabelButton").PerformClick();
             Assert.StartsWith("Pixel id\tX coordinaat\t", Clipboard.GetText());
+
+            // Scrolled to its last column, the grid is emptied and filled again.
+            ScrollToEnd(grid);
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Get<Button>(raw, "uxDataToonButton").PerformClick();
+                Assert.Empty(dialogs.Seen);
+            }
+            Assert.Equal(new[] { pixel, pixel, pixel }, Column(grid, 0));
         }
 
         [Fact]

@@ -961,6 +961,13 @@ namespace Util_Library
             dgv.DataSource = source;
         }
 
+        public void ClearDataGridView(DataGridView dgv)
+        {
+            // Mono paints a grid scrolled to the right from that column on, also once its columns are gone: back to the first column first.
+            if (dgv.RowCount > 0) dgv.CurrentCell = dgv[0, 0];
+            dgv.DataSource = null;
+        }
+
         public long CountNumberOfRows(string table_name, string condition = "", string inner_join_statement = "")
         {
             String l_query;

@@ -70,9 +70,7 @@ namespace Sim4Tree.Forms
             try
             {
                 ZetWaitCursor();
-                // Mono paints a grid scrolled to the right from that column on, also once its columns are gone: back to the first column first.
-                if (uxResultsDataGridView.RowCount > 0) uxResultsDataGridView.CurrentCell = uxResultsDataGridView[0, 0];
-                uxResultsDataGridView.DataSource = null;
+                DataUtil.Instance.ClearDataGridView(uxResultsDataGridView);
                 // Lets the emptied grid repaint before the query blocks the UI thread.
                 Application.DoEvents();
 
@@ -510,7 +508,7 @@ namespace Sim4Tree.Forms
             ZetWaitCursor();
             try
             {
-                nietProductieveResultsDataGridView.DataSource = null;
+                DataUtil.Instance.ClearDataGridView(nietProductieveResultsDataGridView);
                 Application.DoEvents();
 
                 int lEindresultaatJaar = int.MinValue;

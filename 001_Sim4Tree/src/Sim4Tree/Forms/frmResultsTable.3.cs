@@ -566,9 +566,7 @@ namespace Sim4Tree.Forms
 
     private void GrafiekClearGridAndChart()
     {
-      // Mono paints a grid scrolled to the right from that column on, also once its columns are gone: back to the first column first.
-      if (uxGrafiekResultsDataGridView.RowCount > 0) uxGrafiekResultsDataGridView.CurrentCell = uxGrafiekResultsDataGridView[0, 0];
-      uxGrafiekResultsDataGridView.DataSource = null;
+      DataUtil.Instance.ClearDataGridView(uxGrafiekResultsDataGridView);
       uxGrafiekChart.DataSource = null;
       uxGrafiekChart.Series.Clear();
       uxGrafiekChart.Titles[0].Text = "";

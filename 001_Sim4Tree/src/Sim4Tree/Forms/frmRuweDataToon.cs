@@ -99,7 +99,7 @@ namespace Sim4Tree.Forms
                 Application.DoEvents();
 
                 // The old data source is dropped first so the grid is empty while the query runs.
-                uxOutputDataGridView.DataSource = null;
+                DataUtil.Instance.ClearDataGridView(uxOutputDataGridView);
                 Application.DoEvents();
 
                 // Get test pixel filter from combobox
