@@ -174,6 +174,25 @@ namespace Sim4Tree.Tests
             }
             Assert.Equal(new[] { "Jaar", "Soort", "Oppervlakte (ha)" }, Headers(grid));
             Assert.StartsWith("Oppervlakte (ha)", chart.Titles[0].Text);
+
+            // So is a grid with its columns and no rows (per region, a province without pixels in the run).
+            Get<RadioButton>(results, "uxGrafiekPerRegioStatuutRadioButton").PerformClick();
+            Get<ComboBox>(results, "uxGrafiekFocusRegioStatuutComboBox").SelectedValue = 2;
+            Select(Get<ComboBox>(results, "uxGrafiekFocusRegioStatuutValueComboBox"), "Limburg");
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Click(results, "uxGrafiekToonButton");
+                Assert.Equal(new[] { "Geen gegevens gevonden.\nGeen data" }, dialogs.Seen);
+            }
+            Assert.Equal(0, grid.RowCount);
+            ScrollToEnd(grid);
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Select(Get<ComboBox>(results, "uxGrafiekFocusRegioStatuutValueComboBox"), "Antwerpen");
+                Click(results, "uxGrafiekToonButton");
+                Assert.Empty(dialogs.Seen);
+            }
+            Assert.NotEqual(0, grid.RowCount);
         }
 
         /// <summary>Drags the grid's horizontal scrollbar to its end, as a user does.</summary>

@@ -963,8 +963,9 @@ namespace Util_Library
 
         public void ClearDataGridView(DataGridView dgv)
         {
-            // Mono paints a grid scrolled to the right from that column on, also once its columns are gone: back to the first column first.
+            // Mono paints a grid scrolled to the right from that column on, also once its columns are gone: back to the first column first (through its first cell, or without rows through Mono's own field, which no public member sets).
             if (dgv.RowCount > 0) dgv.CurrentCell = dgv[0, 0];
+            else typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(dgv, 0);
             dgv.DataSource = null;
         }
 
