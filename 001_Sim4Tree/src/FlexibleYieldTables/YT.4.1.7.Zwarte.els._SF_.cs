@@ -678,7 +678,7 @@ namespace FlexibleYieldTables
             for(int i = 1; i <= nt; i++)
             {
                 int j = i / 1;
-                for (int col = 1; col <= 26; col++)
+                for (int col = 1; col <= 27; col++)
                 {
                     yra[j, col] = yTable[i, col];
                 }
