@@ -565,12 +565,12 @@ namespace FlexibleYieldTables
                     dbi = hdz[t, 23];
                 }
             }
-            // Row k of ewg is year 5k, for example row 24 is year 120. Only columns 1 to 26 are
-            // copied, so the gwav value in column 27 is dropped.
+            // Row k of ewg is year 5k, for example row 24 is year 120. Columns 1 to 27 are
+            // copied, including the gwav value in column 27.
             for (int ewgrij = 5; ewgrij <= nt; ewgrij = ewgrij + 5)
             {
                 int ewgij = ewgrij / 5;
-                for (int ewgkolom = 1; ewgkolom <= 26; ewgkolom++)
+                for (int ewgkolom = 1; ewgkolom <= 27; ewgkolom++)
                 {
                     ewg[ewgij, ewgkolom] = hdz[ewgrij, ewgkolom];
                 }
