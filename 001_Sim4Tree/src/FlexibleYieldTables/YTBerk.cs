@@ -561,11 +561,11 @@ namespace FlexibleYieldTables
                 }
             }
             // Only every fifth age is copied, into row n/5. With nt = 100 that gives rows 1 to 20.
-            // Columns 1 to 26 are copied.
+            // Columns 1 to 27 are copied.
             for (int n = 5; n <= nt; n = n + 5)
             {
                 int in1 = n / 5;
-                for (int k = 1; k <= 26; ++k)
+                for (int k = 1; k <= 27; ++k)
                 {
                     peak[in1, k] = perk[n, k];
                 }
