@@ -542,8 +542,8 @@ namespace FlexibleYieldTables
             for (int k = 1; k <= nt; k++)
             {
                 int row = k / 1;
-                // Only columns 1..26 are copied into the output array.
-                for (int l = 1; l <= 26; l++)
+                // Only columns 1..27 are copied into the output array.
+                for (int l = 1; l <= 27; l++)
                 {
                     opvhtg[row, l] = tafel[k, l];
                 }
