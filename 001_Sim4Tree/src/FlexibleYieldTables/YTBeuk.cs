@@ -24,7 +24,7 @@ namespace FlexibleYieldTables
             // the height curve pass through each value at age 70.
             double[] hht = { 0, 28.8, 25.2, 21.6, 18, 14.4, 0, 0, 0 };
             // With nt = 150 there are u70 = 30 five-year rows. Htopt and Perk work in one-year
-            // steps up to nt + 2.
+            // steps up to nt + 6.
             int nt = 150; double u70 = nt / 5; int nkt = 5;
             double[,,] ytbiomtabel = new double[nkt + 1, (int)(u70 + 1), 30];
             // Only value 3 is run. Perk uses it as ktgr, which selects the Dunning path (ktgr <=
@@ -115,7 +115,7 @@ namespace FlexibleYieldTables
         }
 
         /// <summary>
-        /// Returns the dominant height for each year 1..nt+2, the ages at which height reaches 1.3
+        /// Returns the dominant height for each year 1..nt+6, the ages at which height reaches 1.3
         /// m and 7 m, and the site height unchanged.
         /// </summary>
         public static System.Tuple<double[], double, double, double> Htopt(double[] bo, double hkt1, int nt)
@@ -135,10 +135,10 @@ namespace FlexibleYieldTables
             double ht30 = Math.Pow(-phgt30 * bo2 / (wa * phgt30 - 1), 1 / bo1);
             phgt30 = 7 / hkt * (rh70 / (rh70 * wa + bo2));
             double ht7 = Math.Pow(-phgt30 * bo2 / (wa * phgt30 - 1), 1 / bo1);
-            // Sized to 252 because Perk reads ht[it1 + 1] for it1 up to nt + 1. Index 0 stays 0,
+            // Sized to 252 because Perk reads ht[it1 + 1] for it1 up to nt + 5. Index 0 stays 0,
             // which the 7 m transition test relies on when it reads ht[it1 - 1] at year 1.
             double[] ht = new double[252];
-            for (int it = 1; it <= nt + 2; it++)
+            for (int it = 1; it <= nt + 6; it++)
             {
                 // The year is passed through float before Math.Pow. Whole years up to 152 convert
                 // exactly.
@@ -220,7 +220,7 @@ namespace FlexibleYieldTables
             g[it, 18] = ht0 * bo[46];
             g[it, 26] = myt;
 
-            for (int it1 = 1; it1 <= (nt + 1); it1++)
+            for (int it1 = 1; it1 <= (nt + 5); it1++)
             {
                 ht0 = ht[it1];
                 double hd = ht0;
@@ -620,7 +620,7 @@ namespace FlexibleYieldTables
                 }
             }
 
-            for (int it3 = 5; it3 <= nt; it3 = it3 + 5)
+            for (int it3 = 5; it3 <= nt + 5; it3 = it3 + 5)
             {
                 int it4 = it3 / 5;
                 // presentation output table groeitabel
