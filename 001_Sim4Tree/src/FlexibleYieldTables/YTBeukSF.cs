@@ -205,8 +205,8 @@ namespace FlexibleYieldTables
         }
 
         /// <summary>
-        /// Simulates the stand year by year from 1 to nt+1 and returns the rows 1..nt in yv. Rows
-        /// nt+1 and later in yva are only used as look-ahead for the increments.
+        /// Simulates the stand year by year from 1 to nt+1 and returns the rows 1..nt+1 in yv. Row
+        /// nt+1 is only used as look-ahead for the increments and the diameter change.
         /// </summary>
         public static Tuple<double, double[,]> Perk(
             double[] c, double h70, int nt, int ktgr,
@@ -574,7 +574,7 @@ namespace FlexibleYieldTables
                 if (x_i == 70) { imv70 = yva[year, 23]; }
             }
 
-            for (int year = 1; year <= nt; year++)
+            for (int year = 1; year <= nt + 1; year++)
             {
                 int ii = year / 1;
                 for (var j = 1; j <= 26; j++)
