@@ -111,8 +111,8 @@ namespace FlexibleYieldTables
                         double ct9 = tab[i, 25];
                         double cu9 = tab[i, 26];
                         // This is read from the following year's row, so tab needs row nt+1. Perk
-                        // copies only rows 1..nt into the table, so when i equals nt this value is
-                        // the year nt+1 column 8 (still 0) minus year nt column 17.
+                        // copies rows 1..nt+1 into the table, so when i equals nt this value is
+                        // the year nt+1 column 8 minus year nt column 17.
                         double z9 = tab[i + 1, 8] - tab[i, 17];
 
                         if (yearsBetweenThinningListAllYears[i] > 0)
@@ -686,7 +686,7 @@ namespace FlexibleYieldTables
 
             }
 
-            for (var kpls = 1; kpls <= (nt); kpls++)
+            for (var kpls = 1; kpls <= (nt + 1); kpls++)
             {
                 int kpls2 = kpls / 1;
                 for (var ikolg = 1; ikolg <= 26; ikolg++)
