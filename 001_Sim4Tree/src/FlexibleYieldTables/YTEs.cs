@@ -572,7 +572,7 @@ namespace FlexibleYieldTables
             for (int ir = 5; ir <= nt; ir += 5)
             {
                 int ijk = ir / 5;
-                for (int co = 1; co <= 26; co++)
+                for (int co = 1; co <= 27; co++)
                 {
                     rkout[ijk, co] = rt[ir, co];
                 }
