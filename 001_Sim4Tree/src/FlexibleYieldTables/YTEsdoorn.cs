@@ -585,7 +585,7 @@ namespace FlexibleYieldTables
             for (int i = 5; i <= nt; i += 5)
             {
                 int p = i / 5;
-                for (int j = 1; j <= 26; j++)
+                for (int j = 1; j <= 27; j++)
                 {
                     yt[p, j] = CAYT[i, j];
                 }
