@@ -184,7 +184,7 @@ namespace FlexibleYieldTables
         }
         /// <summary>
         /// Runs the stand year by year from 1 to nt+1 and stores one row per year in t. It then
-        /// derives the increments and copies rows 1 to nt, columns 1 to 26, into the returned
+        /// derives the increments and copies rows 1 to nt, columns 1 to 27, into the returned
         /// array. The first item returned is the mean yearly volume at year 50, or 0 when nt is
         /// below 50.
         /// </summary>
@@ -559,7 +559,7 @@ namespace FlexibleYieldTables
             for (int L = 1; L <= nt; L++)
             {
                 var ma = L / 1;
-                for (int col = 1; col <= 26; col++)
+                for (int col = 1; col <= 27; col++)
                 {
                     ii[ma, col] = t[L, col];
                 }
