@@ -554,7 +554,7 @@ namespace FlexibleYieldTables
             for (int ea = 1; ea <= nt; ea++)
             {
                 int eb = ea / 1;
-                for (int ec = 1; ec <= 26; ec++)
+                for (int ec = 1; ec <= 27; ec++)
                 {
                     r[eb, ec] = o[ea, ec];
                 }
