@@ -38,7 +38,7 @@ namespace FlexibleYieldTables
                     double TGR = TGRR[k];
                     double THT70 = TGR;
                     // THT70 is overwritten by Htopt's fourth item, which is TGR itself.
-                    var Result = Htopt(C, TGR, NT);
+                    var Result = Htopt(C, TGR, NT + 5);
                     var HT = Result.Item1;
                     var TREEV130 = Result.Item2;
                     var TREEV70 = Result.Item3;
@@ -46,7 +46,7 @@ namespace FlexibleYieldTables
 
                     // Perk returns the mean at age 70 as Item1 and the five-year summary rows as
                     // Item2.
-                    var Result2 = Perk(C, THT70, NT, KTGR, HT, TREEV130, TREEV70);
+                    var Result2 = Perk(C, THT70, NT + 5, KTGR, HT, TREEV130, TREEV70);
                     double STKV = Result2.Item1;
                     var YT1 = Result2.Item2;
                     NR += 1;
@@ -79,7 +79,7 @@ namespace FlexibleYieldTables
                         double INOCC = YT1[j, 25];
                         double ONOCC = YT1[j, 26];
                         // Reads the next summary row. For the last row (j = 30) that row is row 31
-                        // of Perk's output, which Perk never writes, so it is still 0.
+                        // of Perk's output, which is filled because Perk runs five years past NT.
                         double dMAICUM = YT1[j + 1, 8] - YT1[j, 17];
 
                         // Column layout: 0 table number, 1 class, 2 KTGR, 3 age, then Perk's
