@@ -99,7 +99,7 @@ namespace FlexibleYieldTables
                         double gtot = s[jj, 25];
                         double vtot = s[jj, 26];
                         // deltaD reads row jj+1 of s, so the last requested age needs one more
-                        // filled row; Perk fills s only up to nt, so row nt+1 stays zero.
+                        // filled row; Perk fills s up to nt+1 for this.
                         double deltaD = s[jj + 1, 8] - s[jj, 17];
                         // Only years flagged in the thinning schedule become rows; the list must
                         // hold at least nt+1 entries because index 0 is never used.
@@ -469,7 +469,7 @@ namespace FlexibleYieldTables
                 }
             }
 
-            for (int jj = 1; jj < nt + 1; jj++)
+            for (int jj = 1; jj < nt + 2; jj++)
             {
                 int jj2 = jj / 1;
                 for (int ik = 1; ik < 26 + 1; ik++)
