@@ -675,9 +675,9 @@ namespace FlexibleYieldTables
 			for (int id = 1; id <= nt; id++)
 			{
 				int rij = id / 1;
-				// Only columns 1 to 26 are copied, so column 27 (NDH) never reaches r, while Hoofd
-				// reads r[id, 27] and always gets 0.
-				for (int mnu = 1; mnu <= 26; mnu++)
+				// Columns 1 to 27 are copied, so column 27 (NDH) reaches r and Hoofd reads it from
+				// r[id, 27].
+				for (int mnu = 1; mnu <= 27; mnu++)
 				{
 					int kol = mnu / 1;
 					r[rij, kol] = s[id, mnu];
