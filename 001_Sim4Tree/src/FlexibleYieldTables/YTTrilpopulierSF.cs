@@ -489,13 +489,13 @@ namespace FlexibleYieldTables
                 if (fage == 25) { int9a = w[i3, 23]; }
             }
 
-            // Every age from 1 to nt goes into v at the row equal to that age. Columns 27 to 30
+            // Every age from 1 to nt goes into v at the row equal to that age. Columns 28 to 30
             // are not copied.
             for (int int22 = 1; int22 <= nt; int22++)
             {
                 //stoor in eenjaar klasse
                 int int22a = int22 / 1;
-                for (int int22b = 1; int22b <= 26; int22b++)
+                for (int int22b = 1; int22b <= 27; int22b++)
                 {
                     v[int22a, int22b] = w[int22, int22b];
                 }
