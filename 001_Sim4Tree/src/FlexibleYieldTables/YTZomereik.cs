@@ -599,7 +599,7 @@ namespace FlexibleYieldTables
             for (int i7 = 5; i7 <= nt; i7 += 5)
             {
                 int j6 = i7 / 5;
-                for (int j7 = 1; j7 <= 26; j7++) zRYT[j6, j7] = YT[i7, j7];
+                for (int j7 = 1; j7 <= 27; j7++) zRYT[j6, j7] = YT[i7, j7];
             }
 
             return new Tuple<double, double[,]>(gemstemcap, zRYT);
