@@ -153,9 +153,9 @@ namespace FlexibleYieldTables
             // or below 246.
             double[] ht = new double[252];
 
-            // The curve is filled one year past nt because callers read ht[i + 1] to get the
-            // height growth of the following year.
-            for (int tt = 1; tt <= nt + 1; tt++)
+            // The curve is filled five years past nt because Perk reads ht up to nt + 5, using
+            // ht[i + 1] to get the height growth of the following year.
+            for (int tt = 1; tt <= nt + 5; tt++)
             {
                 float tf = tt;
                 double htt = hdom70 * Math.Pow(tf, U1) * (XXXb1 * hd70to + V1) / (hd70to * (XXXb1 * Math.Pow(tf, U1) + V1));
@@ -600,8 +600,8 @@ namespace FlexibleYieldTables
             {
                 int l = i3 / 1;
 
-                // Column 27 is not copied, so the deltaD read by Hoofd from gekzomer is always 0.
-                for (int m = 1; m <= 26; m++)
+                // Columns 1 to 27 are copied, including the deltaD that Hoofd reads from gekzomer.
+                for (int m = 1; m <= 27; m++)
                 {
                     gekzomer[l, m] = Gek[i3, m];
                 }
