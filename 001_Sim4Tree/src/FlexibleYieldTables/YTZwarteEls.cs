@@ -549,12 +549,12 @@ namespace FlexibleYieldTables
                 if (ttage_2 == 50) { ca = M1[i, 23]; }
             }
 
-            // NC row k copies year 5k. For example, row 20 is age 100; columns 1..26 only.
+            // NC row k copies year 5k. For example, row 20 is age 100; columns 1..27.
             for (int i = 5; i <= nt; i += 5)
             {
                 int k_num = i / 5;
 
-                for (int j = 1; j <= 26; j++)
+                for (int j = 1; j <= 27; j++)
                 {
                     NC[k_num, j] = M1[i, j];
                 }
