@@ -155,7 +155,7 @@ namespace Sim4Tree.Classes
                 bos_str = bos_str.Remove(bos_str.Length - 1 - Util.NL(1).Length); // deletes the last ',' + Enter in the insert string
                 
                 // Write string to database
-                return DataUtil.Instance.ExecuteSimpleInsert(bos_str);
+                return DataUtil.Instance.ExecuteSimpleInsert(bos_str) * Config.Instance.Database_PixelArea(beslissingsniveau);
             }
             // Voor gebeel aantal ha voor vergelijken met andere modellen:
             //----------------------------------------------------------
@@ -194,6 +194,10 @@ namespace Sim4Tree.Classes
 
                 // wegschrijven van de era selectie + retrieve records
                 DataTable dtbl1 = DataUtil.Instance.ExecuteSimpleQuery("pixel", sel_str);
+                if (dtbl1.Rows.Count == 0)
+                {
+                    return 0;
+                }
 
                 // ------------------------------------
                 // Write to DB with multiple row insert
@@ -331,7 +335,7 @@ namespace Sim4Tree.Classes
                         // Query pixels per haalbaarheidsrang: where aff = 1, ..., aff = N
                         
                         string pixel_query_str = "SELECT *" + Util.NL(1);
-                        pixel_query_str = pixel_query_str + " FROM " + Util.NL(1) + dtbl1 + Util.NL(1);
+                        pixel_query_str = pixel_query_str + " FROM (" + Util.NL(1) + str + Util.NL(1) + ") AS sel" + Util.NL(1);
                         pixel_query_str = pixel_query_str + " WHERE pxl_id in ( " + Util.NL(1);
                         pixel_query_str = pixel_query_str + " SELECT pxl_id FROM pxl_s" + Util.NL(1);
                         pixel_query_str = pixel_query_str + " WHERE pxl_s.pxl_aff = " + Util.NL(1);
@@ -357,7 +361,7 @@ namespace Sim4Tree.Classes
                                     + ", " + hardData.ToString()                                                    // ohd_rotation_time
                                     + ", " + Modelmanagement_scenario_id.ToString()                                 // Modelmanagement_scenario_id
                                     + ", false"                                                                     // ohd_chop_down
-                                    + ", " + dr["pxl_climate_zone_id"].ToString()                                   // ohd_climate_zone_id  
+                                    + ", " + (dr["pxl_climate_zone_id"].ToString() == "" ? "null" : dr["pxl_climate_zone_id"].ToString())   // ohd_climate_zone_id  
                                     + ", " + dr["pxl_soil_series_id"].ToString()                                    // ohd_soil_series_id
                                     + ")," + Util.NL(1);
                             }
