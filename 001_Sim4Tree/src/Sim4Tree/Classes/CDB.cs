@@ -104,7 +104,7 @@ namespace Sim4Tree.Classes
             // Standstill test: it compares the species at the end of the run with the pixel's
             // original species, for pixels that were tree species before and after. It is always
             // applied area-wide, without the scope condition.
-            condition_AND = "(ohd_species_id <> pxl_species_id) AND (ohd_species_id < " + Bebossing.Instance.Bebossing_SpeciesId.ToString() + ") AND (pxl_species_id < " + Bebossing.Instance.Bebossing_SpeciesId.ToString() + ") AND " + Util.NL();   // pixels die reeds een andere soort hebben dan bebossing
+            condition_AND = "(ohd_time_step = " + Parameters.SimulatieLaatsteTijdstapNr.ToString() + ") AND (ohd_species_id <> pxl_species_id) AND (ohd_species_id < " + Bebossing.Instance.Bebossing_SpeciesId.ToString() + ") AND (pxl_species_id < " + Bebossing.Instance.Bebossing_SpeciesId.ToString() + ") AND " + Util.NL();   // pixels die reeds een andere soort hebben dan bebossing
             condition_AND += "  ((species2.spc_indigenous = true AND species2.spc_broad_leaved_tree = true AND species.spc_broad_leaved_tree = false) OR" + Util.NL();   // van inheems loofhout naar naaldhout
             condition_AND += "  (species2.spc_indigenous = true AND species.spc_indigenous = false))";   // van inheems naar exoot
             from = @"pixel ON (output_hard_data.ohd_pixel_id = pixel.pxl_id)" + Util.NL();
