@@ -409,7 +409,7 @@ namespace Sim4Tree.Classes
                                                                     ohd_tsg*(age_class_scaling_at_2085 + 5*k)*(age_class_scaling_at_2085 + 5*k) +
                                                                     ohd_tpt*(age_class_scaling_at_2085 + 5*k)*(age_class_scaling_at_2085 + 5*k)*(age_class_scaling_at_2085 + 5*k));
                             decimal exact_ohd_volume_age_with_difference = exact_ohd_volume_age + difference;
-                            int rounded_ohd_volume_age = Convert.ToInt32(Math.Round(exact_ohd_volume_age));
+                            int rounded_ohd_volume_age = Convert.ToInt32(Math.Round(exact_ohd_volume_age_with_difference));
                             List<int> ohd_age_thinning = new List<int>() { rounded_ohd_volume_age };
                             // The rounding remainder, exact value plus the carried difference
                             // minus the rounded value, is stored for the next step. That keeps the
