@@ -45,7 +45,7 @@ namespace Sim4Tree.Classes
                     string query = "UPDATE output_hard_data " + Util.NL(1);
                     query += " SET ohd_diameter_class_id = " + diameterClassId.ToString() + Util.NL(1);
                     // Species listed by NietProductiefHout are left out of the class assignment.
-                    query += " WHERE " + whereCondition + " AND ohd_species_id not in (" + new NietProductiefHout().HaalDeIdsAlsStringNietProductiefHout() + ");";
+                    query += " WHERE (" + whereCondition + ") AND ohd_species_id not in (" + new NietProductiefHout().HaalDeIdsAlsStringNietProductiefHout() + ");";
                     DataUtil.Instance.ExecuteSimpleUpdate(query);
                 }
             }
@@ -527,7 +527,7 @@ namespace Sim4Tree.Classes
         /// <summary>
         /// Same as ResultsData, but only for non-productive wood species and always for the given
         /// time_step. The species name is always selected, and the result is always sorted by the
-        /// Dutch species name.
+        /// species name in the application language.
         /// </summary>
         public DataTable ResultsDataNietProductief(int beslissingsniveau, Model model, ResultsData_Soort_enum soort_data, ResultsData_Groepering_enum groepering, ResultsData_RegioStatuut_enum regioStatuut = ResultsData_RegioStatuut_enum.NotSelected, string order_by = "", int time_step = int.MinValue, int speciesId = int.MinValue, ResultsData_RegioStatuut_Focus_enum regioStatuutFocus = ResultsData_RegioStatuut_Focus_enum.NotSelected, int regioStatuutFocusValue = int.MinValue, bool use_for_export = false)
         {
@@ -689,7 +689,7 @@ namespace Sim4Tree.Classes
             }
             query += " GROUP BY " + group_by_variables + Util.NL(1);
             //ORDER BY
-            query += " ORDER BY spc_name_nl";
+            query += " ORDER BY spc_name_" + Config.Instance.Application_Language;
             
 
             return DataUtil.Instance.ExecuteSimpleQuery("results", query);
