@@ -538,7 +538,7 @@ namespace Sim4Tree.Classes
             // The species id must be below 90, and only this time step is touched. The subquery is
             // not filtered on time step, so a pixel matches when its restriction is found in any
             // step.
-            sqlQuery = sqlQuery + " WHERE (output_hard_data.ohd_pixel_id = o.ohd_pixel_id) AND (r.restriction = " + restriction_id_for_E4_Hakhout.ToString() + ") AND (o.ohd_species_id < 90) AND (o.ohd_time_step = " + time_step.ToString() + ")";
+            sqlQuery = sqlQuery + " WHERE (output_hard_data.ohd_pixel_id = o.ohd_pixel_id) AND (output_hard_data.ohd_time_step = o.ohd_time_step) AND (r.restriction = " + restriction_id_for_E4_Hakhout.ToString() + ") AND (o.ohd_species_id < 90) AND (o.ohd_time_step = " + time_step.ToString() + ")";
             DataUtil.Instance.ExecuteSimpleUpdate(sqlQuery);
 
 
@@ -554,8 +554,8 @@ namespace Sim4Tree.Classes
             sqlQuery2 = sqlQuery2 + " FROM output_hard_data q" + Util.NL(1);
             sqlQuery2 = sqlQuery2 + " LEFT JOIN vi_update_output_hard_data_with_restrictions u ON q.ohd_pixel_id = u.pixel_id AND q.ohd_time_step = u.time_step" + Util.NL(1); //this is extremely heavy, takes the most time
             sqlQuery2 = sqlQuery2 + " LEFT JOIN species s ON q.ohd_species_id = s.spc_id) r " + Util.NL(1);
-            sqlQuery2 = sqlQuery2 + " ON (o.ohd_pixel_id = r.ohd_pixel_id)" + Util.NL(1);
-            sqlQuery2 = sqlQuery2 + " WHERE (output_hard_data.ohd_pixel_id = o.ohd_pixel_id) AND (r.restriction = " + restriction_id_for_E4_Middelhout.ToString() + ") AND (o.ohd_species_id < 90) AND (o.ohd_time_step = " + time_step.ToString() + ")";
+            sqlQuery2 = sqlQuery2 + " ON (o.ohd_pixel_id = r.ohd_pixel_id) AND (o.ohd_time_step = r.ohd_time_step)" + Util.NL(1);
+            sqlQuery2 = sqlQuery2 + " WHERE (output_hard_data.ohd_pixel_id = o.ohd_pixel_id) AND (output_hard_data.ohd_time_step = o.ohd_time_step) AND (r.restriction = " + restriction_id_for_E4_Middelhout.ToString() + ") AND (o.ohd_species_id < 90) AND (o.ohd_time_step = " + time_step.ToString() + ")";
             DataUtil.Instance.ExecuteSimpleUpdate(sqlQuery2);
 
         }
