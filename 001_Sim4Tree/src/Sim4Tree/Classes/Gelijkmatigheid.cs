@@ -63,9 +63,13 @@ namespace Sim4Tree.Classes
             n = tmp.Rows.Count;
 
             // With 0 or 1 groups, ln(n) is 0 and the evenness is undefined, so NaN is returned
-            // instead of dividing by zero.
+            // instead of dividing by zero. The plain diversity of a single group is 0.
             if (n <= 1)
             {
+                if (geen_noemer && n == 1)
+                {
+                    return 0;
+                }
                 return Double.NaN;
             }
 
