@@ -177,7 +177,10 @@ namespace Sim4Tree.Classes
 
                     // Als code is Takhout -> /ha
 
-                    if (code == "TAKHOUT")
+                    if (code == "TAKHOUT" &&
+                        !benefit_other_measurement_unit.Contains("year") &&
+                        !benefit_other_measurement_unit.Contains("jaar") &&
+                        !benefit_other_measurement_unit.Contains("ha"))
                     {
                         benefit_other_amount = benefit_other_amount * pixel_area;
                     }
