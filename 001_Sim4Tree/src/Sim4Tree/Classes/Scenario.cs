@@ -537,7 +537,7 @@ namespace Sim4Tree.Classes
             sb.Append(CDBGebiedsdekkendToegepast.ToString() + delim);
             sb.Append(CDBNietGebiedsdekkendToegepastReden.Replace("'", "''") + delim);
             sb.Append(KostenBatenBereken.ToString() + delim);
-            sb.Append(Disconteringsvoet.ToString() + delim);
+            sb.Append(Disconteringsvoet.ToString(System.Globalization.CultureInfo.InvariantCulture) + delim);
             // Tabs inside the amounts text would split the row into extra fields and shift every
             // later index. They are replaced by "__t__", and the import reverses this.
             sb.Append(FormatKostenBatenBedragen(KostenBatenBedragen, "\t", "__t__") + delim);
@@ -590,9 +590,13 @@ namespace Sim4Tree.Classes
             this.CDBGebiedsdekkendToegepast = bool.Parse(velden[veldIndex++]);
             this.CDBNietGebiedsdekkendToegepastReden = velden[veldIndex++];
             this.KostenBatenBereken = bool.Parse(velden[veldIndex++]);
-            // Uses the current culture, unlike MaxGekapteOppervlakteHaPerJaar. A row exported
-            // under another culture may misread or throw here.
-            this.Disconteringsvoet = double.Parse(velden[veldIndex++]);
+            // Read with the invariant culture like MaxGekapteOppervlakteHaPerJaar. Older rows
+            // written in the current culture fall back to it.
+            double dv;
+            if (!double.TryParse(velden[veldIndex], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dv))
+                dv = double.Parse(velden[veldIndex]);
+            veldIndex++;
+            this.Disconteringsvoet = dv;
             this.KostenBatenBedragen = FormatKostenBatenBedragen(velden[veldIndex++], "__t__", "\t");
 
             // BosId is written as int.MinValue when no forest is set. TryParse leaves 0 on
