@@ -133,9 +133,9 @@ namespace Sim4Tree.Classes.Utils.ScenarioActies
 
                         // Registering ZoneData makes rollback delete every zone of this forest,
                         // not only those listed.
+                        uitgevoerdeZaken.Add(UitgevoerdeImportEnum.ZoneData, zoneIds);
                         if (weHebbenEenProbleemBijInsertenVanEenZone)
                         {
-                            uitgevoerdeZaken.Add(UitgevoerdeImportEnum.ZoneData, zoneIds);
                             throw new Exception();
                         }
 
@@ -155,6 +155,12 @@ namespace Sim4Tree.Classes.Utils.ScenarioActies
                             // Stands get the zone ids so they can be linked to the zones just
                             // inserted; only the last stand id is kept.
                             standId = DataSim4Tree.Instance.InsertStandData(tempData, scenario, bosId, zoneIds);
+
+                            if (standId == int.MinValue)
+                            {
+                                uitgevoerdeZaken.Add(UitgevoerdeImportEnum.StandData, standId);
+                                throw new Exception();
+                            }
 
                             BarImportScenario.Value += 1;
                             Application.DoEvents();
