@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using Sim4Tree.Classes;
 using Util_Library;
 
@@ -23,7 +24,7 @@ namespace Sim4Tree.Database.Scripts
             {
                 // Every pixel gets its own draw in [0, 1) from one shared Random, one update per
                 // row.
-                script = "update pixel set pxl_random = " + random.NextDouble().ToString() + " where pxl_id = " + row["pxl_id"]
+                script = "update pixel set pxl_random = " + random.NextDouble().ToString(CultureInfo.InvariantCulture) + " where pxl_id = " + row["pxl_id"]
                     + ";";
                 DataUtil.Instance.ExecuteSimpleUpdate(script);
             }
