@@ -1128,10 +1128,10 @@ namespace Sim4Tree.Forms {
                 }
             }
 
-            // The row is restored without checking it against the new row count, unlike the
+            // The previously selected row is restored only if it still exists, as in the
             // felling grid.
-            Util_Library.Util.DataGridViewSetCurrentRow(uxBeheerToekomstDataGridView, current_row);
-            if (current_row > -1) {
+            if ((current_row > -1) && (uxBeheerToekomstDataGridView.RowCount > current_row)) {
+                Util_Library.Util.DataGridViewSetCurrentRow(uxBeheerToekomstDataGridView, current_row);
                 BeheerToekomstSetToolstripbuttonsEnabled(current_row);
             }
 
