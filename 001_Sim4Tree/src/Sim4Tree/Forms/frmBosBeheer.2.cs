@@ -173,9 +173,9 @@ namespace Sim4Tree.Forms
                          if (Parameters.ScenarioLandUseId != 0)// bebossing bij landgebruikwijzigingsscenario
                          {
                              // With a land-use change scenario the end period defaults to the
-                             // sixth entry, which requires at least six periods in the list;
+                             // sixth entry, or to the last one when the list has fewer periods;
                              // otherwise it defaults to the first.
-                             uxBebossingPanelEindJaarComboBox.SelectedIndex = 5;
+                             uxBebossingPanelEindJaarComboBox.SelectedIndex = Math.Min(5, uxBebossingPanelEindJaarComboBox.Items.Count - 1);
                          }
                          else
                          {
