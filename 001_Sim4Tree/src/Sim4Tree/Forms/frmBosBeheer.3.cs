@@ -50,7 +50,7 @@ namespace Sim4Tree.Forms {
 			this.uxBeheerToekomstViewListButton.Enabled = this.uxBeheerToekomstAangepastRadioButton.Checked;
 
 			if (mBeheerToekomstRegel.Beheer != null) {
-				if (mBeheerToekomstRegel.Beheer.HuidigOfToekomst == Beheer.HuidigOfToekomst_enum.HuidigeOpstand) {
+				if (mBeheerToekomstRegel.Beheer.HuidigOfToekomst == Beheer.HuidigOfToekomst_enum.BijVerjonging) {
 					if (mBeheerToekomstRegel.Beheer.BeheerType == Beheer.BeheerType_enum.Standaard) {
 						uxBeheerToekomstStandaardRadioButton.Checked = true;
 					} else {
