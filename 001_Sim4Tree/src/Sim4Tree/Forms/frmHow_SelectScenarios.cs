@@ -108,6 +108,10 @@ namespace Sim4Tree.Forms
       ZetWaitCursor();
       // MultiSelect is off, so only the current row's scenario is shown.
       int selectedIndex = Util.DataGridViewCurrentRow(uxScenarioDataGridView);
+      if (uxScenarioDataGridView.CurrentRow == null || selectedIndex < 0 || selectedIndex >= uxScenarioDataGridView.RowCount) {
+        ZetDefaultCursor();
+        return;
+      }
       int sce_id = Convert.ToInt32(uxScenarioDataGridView.Rows[selectedIndex].Cells["sce_id"].Value);
 
       // Load the active data
