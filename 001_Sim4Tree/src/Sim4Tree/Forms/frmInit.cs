@@ -640,8 +640,11 @@ namespace Sim4Tree.Forms
                 }
             }
 
-            // A new yield-table year outdates the last simulation.
-            Parameters.SimulatieUitgevoerd = false;
+            // A new yield-table year chosen by the user outdates the last simulation.
+            if (this.uxModelYearComboBox.Focused)
+            {
+                Parameters.SimulatieUitgevoerd = false;
+            }
         }
 
         #region Windows Form Designer generated code
