@@ -447,6 +447,9 @@ namespace Sim4Tree.Forms
                 {
                     // A forest delete asks no scenario question.
                     Classes.DataSim4Tree.Instance.ForestDelete(mGekozen_Bos_Id);
+                    mGekozen_Bos_Id = int.MinValue;
+                    mGekozen_Zone_Id = int.MinValue;
+                    mGekozen_Bestand_Id = int.MinValue;
                 }
                 else if (sender == uxZonesVerwijderToolStripButton)
                 {
@@ -465,6 +468,8 @@ namespace Sim4Tree.Forms
                     if (vDoorgaan)
                     {
                         Classes.DataSim4Tree.Instance.ZoneDelete(mGekozen_Zone_Id);
+                        mGekozen_Zone_Id = int.MinValue;
+                        mGekozen_Bestand_Id = int.MinValue;
                     }
                 }
                 else if (sender == uxBestandenVerwijderToolStripButton)
@@ -483,6 +488,7 @@ namespace Sim4Tree.Forms
                     if (vDoorgaan)
                     {
                         Classes.DataSim4Tree.Instance.StandDelete(mGekozen_Bestand_Id);
+                        mGekozen_Bestand_Id = int.MinValue;
                     }
                 }
 
@@ -494,6 +500,10 @@ namespace Sim4Tree.Forms
                     // Resets the pixel filter to the whole forest before rebuilding, because a
                     // deleted zone or stand can no longer be the filter.
                     uxPixelsToonAllesRadioButton.Checked = true;
+                    ConfigureUI();
+                }
+                else
+                {
                     ConfigureUI();
                 }
                 Application.DoEvents();
