@@ -577,10 +577,9 @@ namespace Sim4Tree.Forms
                         if (e1.NumberOfPixels > 0)
                         {
                             string speciesName = DataSim4Tree.Instance.SpeciesName(e1.SpeciesId);
-                            // Restriction rows put the pixel count in the area column with no
-                            // conversion to hectares, unlike the pixel count in the
-                            // null-management rows above.
-                            lResult.Rows.Add(periode, speciesName, e1.NumberOfPixels, "E1: Integraal bosreservaat");
+                            // Restriction rows convert the pixel count to hectares, like the
+                            // pixel count in the null-management rows above.
+                            lResult.Rows.Add(periode, speciesName, Parameters.IsBeslissingsNiveau1() ? (decimal)e1.NumberOfPixels : (decimal)e1.NumberOfPixels * 0.1M, "E1: Integraal bosreservaat");
                         }
                     }
                     foreach (NPHelement e1 in Parameters.NPH.ListRestrictionGevoelig)
@@ -588,7 +587,7 @@ namespace Sim4Tree.Forms
                         if (e1.NumberOfPixels > 0)
                         {
                             string speciesName = DataSim4Tree.Instance.SpeciesName(e1.SpeciesId);
-                            lResult.Rows.Add(periode, speciesName, e1.NumberOfPixels, "E1: Gevoelig voor exploitatie");
+                            lResult.Rows.Add(periode, speciesName, Parameters.IsBeslissingsNiveau1() ? (decimal)e1.NumberOfPixels : (decimal)e1.NumberOfPixels * 0.1M, "E1: Gevoelig voor exploitatie");
                         }
                     }
                 }
