@@ -269,6 +269,8 @@ namespace Sim4Tree.Forms
 
 		private void SetGekozenScenarioEnRetourneer()
 		{
+			if (mActive_Scenario_DataGridView.RowCount == 0)
+				return;
 			Set_Gekozen_Scenario();
 			DialogResult = DialogResult.OK;
 		}
