@@ -329,11 +329,16 @@ namespace Sim4Tree.Forms
                     int mTreeAge = DataUtil.Instance.GetColumnIntValue(mT0bDataTable, mFilter, "tree_age");
 
                     // -99 is what this code treats as "no age reaches the target diameter". In
-                    // that case the rotation time is not updated; the species' maximum rotation
-                    // time is only read into mTreeAge.
+                    // that case the species' maximum rotation time is written as the rotation
+                    // time, unless that is -99 too.
                     if (mTreeAge == -99) // niet gevonden
                     {
                         mTreeAge = DataSim4Tree.Instance.ModelSpeciesMaxRotationTime(Parameters.Model.Id, mSpeciesId);
+                        if (mTreeAge != -99)
+                        {
+                            DataSim4Tree.Instance.Output_hard_data_Update_Rotation_time_Per_Soil_suitability(mSpeciesId, 0, index, mOhdModelManagementScenario, mSssSoilSuitabilityId, 
+                                                                                                              mTreeAge, int.MinValue);
+                        }
                     }
                     else
                     {
