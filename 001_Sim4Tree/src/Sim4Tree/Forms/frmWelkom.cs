@@ -211,7 +211,7 @@ namespace Sim4Tree.Forms
                         Process restore_database = new Process();
                         restore_database.StartInfo.WorkingDirectory = Util.ApplicationDirectory() + "Install_PostgreSQL_en_Database";
                         restore_database.StartInfo.FileName = "restore_database.bat";
-                        restore_database.StartInfo.Arguments = backupFilePathName;
+                        restore_database.StartInfo.Arguments = "\"" + backupFilePathName + "\"";
                         restore_database.StartInfo.CreateNoWindow = false;
                         restore_database.Start();
                         // The copy script must not start until the restore has finished, because
