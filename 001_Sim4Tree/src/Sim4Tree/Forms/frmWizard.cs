@@ -300,15 +300,15 @@ namespace Sim4Tree.Forms
                 Application.DoEvents();
 
                 //Replace space in file name 
-                saveFileDialog1.FileName = saveFileDialog1.FileName.Replace(" ", "_");
+                saveFileDialog1.FileName = Path.Combine(Path.GetDirectoryName(saveFileDialog1.FileName), Path.GetFileName(saveFileDialog1.FileName).Replace(" ", "_"));
 
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 p.StartInfo.WorkingDirectory = Util_Library.Util.ApplicationDirectory() + @"Install_PostgreSQL_en_Database";                
                 // Full path: Mono looks for a bare file name in the current directory, not in WorkingDirectory.
                 p.StartInfo.FileName = Path.Combine(p.StartInfo.WorkingDirectory, "create_backup.bat");
-                // The file name is passed unquoted, so the space replacement above keeps it a
-                // single batch argument.
-                p.StartInfo.Arguments = saveFileDialog1.FileName;
+                // The path is passed quoted, so spaces in the folder part keep it a single batch
+                // argument.
+                p.StartInfo.Arguments = "\"" + saveFileDialog1.FileName + "\"";
                 p.StartInfo.CreateNoWindow = false;
                 p.Start();
                 // This blocks the UI thread until the batch file ends, so the completion message
