@@ -17,6 +17,7 @@ namespace Sim4Tree
     static class Program
     {
         private static DialogResult dialogResult = DialogResult.Yes;
+        private static bool databaseVerbonden = true;
         private static Forms.frmWelkom mStartupForm;
         public static Forms.frmWelkom StartupForm
         {
@@ -68,6 +69,11 @@ namespace Sim4Tree
             {
                 //migrate database
                 InstallDatabaseIfNeeded();
+                if (!databaseVerbonden)
+                {
+                    new QUAVONIXMessageBox("Error: probleem bij connecteren met de database.").ToonError();
+                    return;
+                }
 
                 OverloopAlleScripts();
 
@@ -269,7 +275,7 @@ namespace Sim4Tree
             Config.Instance.SetDatabasePort("5432");
             Config.Instance.ReadConfigFile();
             string connectionString = Config.Instance.Create_Database_ConnectionString;
-            DataUtil.Instance.OpenConnection(connectionString);
+            databaseVerbonden = DataUtil.Instance.OpenConnection(connectionString);
 
         }
 
