@@ -522,7 +522,7 @@ namespace Sim4Tree
         private void SplashScreen_DoubleClick(object sender, EventArgs e)
         {
             // Double-clicking lets the user dismiss the splash early by starting the fade-out.
-            SplashScreen.CloseForm(this);
+            SplashScreen.CloseForm();
         }
     }
 }
