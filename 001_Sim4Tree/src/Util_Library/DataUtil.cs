@@ -335,14 +335,14 @@ namespace Util_Library
             }
             catch (Exception)
             {
-                l_transaction.Rollback();
+                if (l_transaction != null) l_transaction.Rollback();
                 // Failure is signalled only by int.MinValue. Nothing is logged and no dialog is
                 // shown, so the caller must check the result.
                 return int.MinValue;
             }
             finally
             {
-                l_data.UpdateCommand.Dispose();
+                if (l_data.UpdateCommand != null) l_data.UpdateCommand.Dispose();
                 l_data.Dispose();
                 CloseConnection();
                 StopTimer("", update_statement);
@@ -592,8 +592,8 @@ namespace Util_Library
             String l_query = "SELECT column_name FROM information_schema.columns" + Util.NL(1) +
                              "WHERE table_name='" + EscapeSqlLiteral(database_table_name) + "' AND column_name='" + EscapeSqlLiteral(column_name) + "'";
             DataTable l_table = ExecuteSimpleQuery(database_table_name, l_query);
-            // ExecuteSimpleQuery returns null on error, and reading Rows then throws here.
-            if (l_table.Rows.Count > 0)
+            // ExecuteSimpleQuery returns null on error, which is reported as not existing.
+            if (l_table != null && l_table.Rows.Count > 0)
                 return true;
             else
                 return false;
@@ -625,9 +625,9 @@ namespace Util_Library
         // Util.CheckStringValueExists
         public bool CheckStringValueExists(DataTable dataTable, String field_name_to_check, String value_to_check)
         {
-            // The value is wrapped in single quotes without escaping, so a value containing a
-            // quote breaks the filter expression and Select throws.
-            String filterExpression = field_name_to_check + " = " + "\'" + value_to_check + "\'";
+            // The value is wrapped in single quotes with any embedded quote doubled, so the
+            // filter expression stays valid.
+            String filterExpression = field_name_to_check + " = " + "\'" + EscapeSqlLiteral(value_to_check) + "\'";
             return CheckStringValueExists(dataTable, filterExpression);
         }
 
@@ -1236,7 +1236,9 @@ namespace Util_Library
         {
             String value_as_string = GetColumnStringValue(dataTable, condition, columnName);
             // Convert.ToBoolean accepts only "True" or "False" in any case; "" from a missing row
-            // or DBNull throws a FormatException, which reaches the caller.
+            // or DBNull is read as false.
+            if (value_as_string == "")
+                return false;
             return Convert.ToBoolean(value_as_string);
         }
 
@@ -1532,8 +1534,8 @@ namespace Util_Library
         {
             String query = "select " + idKolom +" from " + tabel +" where " + idKolom + " = " + id.ToString();
             DataTable dataTable = ExecuteSimpleQuery(tabel, query);
-            // A failed query returns null, and reading Rows then throws.
-            if (dataTable.Rows.Count > 0)
+            // A failed query returns null, which is reported as not existing.
+            if (dataTable != null && dataTable.Rows.Count > 0)
                 return true;
             else
                 return false;
@@ -1548,7 +1550,7 @@ namespace Util_Library
             // when the value contains them.
             String query = "select " + idKolom + " from " + tabel + " where " + kolom + " like '" + EscapeSqlLiteral(value) +"'";
             DataTable dataTable = ExecuteSimpleQuery(tabel, query);
-            if (dataTable.Rows.Count > 0)
+            if (dataTable != null && dataTable.Rows.Count > 0)
                 return true;
             else
                 return false;
@@ -1560,7 +1562,7 @@ namespace Util_Library
             // The first argument is only the name of the result DataTable and is not used in the
             // SQL.
             DataTable dataTable = ExecuteSimpleQuery("information_scheme.columns", query);
-            if (dataTable.Rows.Count > 0)
+            if (dataTable != null && dataTable.Rows.Count > 0)
                 return true;
             else
                 return false;
@@ -1570,7 +1572,7 @@ namespace Util_Library
         {
             String query = "select * from information_schema.tables where table_name = '" + EscapeSqlLiteral(table) + "';";
             DataTable dataTable = ExecuteSimpleQuery("information_scheme.tables", query);
-            if (dataTable.Rows.Count > 0)
+            if (dataTable != null && dataTable.Rows.Count > 0)
                 return true;
             else
                 return false;
