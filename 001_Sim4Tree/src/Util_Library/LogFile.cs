@@ -76,6 +76,7 @@ namespace Util_Library
             }
             catch (Exception ex)
             {
+                mEnable_log = false;
                 System.Windows.Forms.MessageBox.Show("Error: probleem bij creatie van logfile." + Util.NL(2) + "Procedure: LogFile constructor" + Util.NL(2) + "Path: '" + mLogPath + "'" + Util.NL(2) + "Boodschap: " + ex.Message, "Sim4Tree Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
