@@ -69,10 +69,9 @@ namespace Util_Library
 
             try
             {
-                // The archive path is built by plain concatenation, so zipFileStoragePath must end
-                // in a separator. "C:\Temp\" + "a.zip" gives "C:\Temp\a.zip", but "C:\Temp" gives
-                // "C:\Tempa.zip".
-                ICSharpCode.SharpZipLib.Zip.ZipFile zipFile = ICSharpCode.SharpZipLib.Zip.ZipFile.Create(zipFileStoragePath + zipFileName);
+                // The archive path is built with Path.Combine, so zipFileStoragePath may end in a
+                // separator or not. Both "C:\Temp\" and "C:\Temp" give "C:\Temp\a.zip".
+                ICSharpCode.SharpZipLib.Zip.ZipFile zipFile = ICSharpCode.SharpZipLib.Zip.ZipFile.Create(Path.Combine(zipFileStoragePath, zipFileName));
                 // Entries are only queued between BeginUpdate and CommitUpdate. Nothing reaches
                 // the archive until CommitUpdate runs.
                 zipFile.BeginUpdate();
