@@ -214,6 +214,7 @@ namespace Util_Library
         {
             // Initialize
             StartTimer();
+            connectionString = Config.Instance.Create_Database_ConnectionString;
 
             // Connect to database
             OpenConnection(connectionString);
@@ -268,6 +269,7 @@ namespace Util_Library
         {
             // Initialize
             StartTimer();
+            connectionString = Config.Instance.Create_Database_ConnectionString;
 
             // Connect to database
             OpenConnection(connectionString);
@@ -370,6 +372,7 @@ namespace Util_Library
         {
             // Initialize
             StartTimer();
+            connectionString = Config.Instance.Create_Database_ConnectionString;
 
             // Connect to database
             OpenConnection(connectionString);
@@ -426,6 +429,7 @@ namespace Util_Library
         public void ExecuteScript(string script)
         {
             StartTimer();
+            connectionString = Config.Instance.Create_Database_ConnectionString;
 
             // Connect to database
             OpenConnection(connectionString);
@@ -652,7 +656,7 @@ namespace Util_Library
 
             DataTable dataTable = ExecuteSimpleQuery(database_table_name, query);
 
-            return dataTable.Rows.Count > 0;
+            return dataTable != null && dataTable.Rows.Count > 0;
         }
 
         /// <summary>
@@ -800,7 +804,7 @@ namespace Util_Library
         /// <returns>True if succesful, otherwise false</returns>
         public bool OpenConnection(string DatabaseConnectionString)
         {
-            if (StayOpen && (mConnection.State != ConnectionState.Closed)) return true;
+            if (StayOpen && mConnection != null && (mConnection.State != ConnectionState.Closed)) return true;
             try
             {
                 mConnection = new NpgsqlConnection(DatabaseConnectionString);
@@ -894,8 +898,7 @@ namespace Util_Library
             if (includeSlash)
             {
                 combodr = dt.NewRow();
-                combodr[0] = "/";
-                if (combodr[0].GetType() == typeof(int))
+                if (dt.Columns[0].DataType == typeof(int))
                 {
                     combodr[0] = -2;
                 }
@@ -1244,7 +1247,7 @@ namespace Util_Library
                 search_value = search_value.Trim().ToLower().Replace(" ", "").Replace(".", "").Replace("é", "e");
                 foreach (DataRow row in dataTable.Rows)
                 {
-                    int id_value = Convert.ToInt16(row[id_field_name]);
+                    int id_value = Convert.ToInt32(row[id_field_name]);
                     foreach (string lookup_field in lookup_fields_list)
                     {
                         if (search_value == row[lookup_field].ToString().Trim().ToLower().Replace(" ", "").Replace(".", "").Replace("é", "e"))
@@ -1681,7 +1684,7 @@ namespace Util_Library
 
             DataTable table = ExecuteSimpleQuery(tabel, query);
 
-            return table.Rows.Count > 0;
+            return table != null && table.Rows.Count > 0;
         }
 
 
@@ -1690,7 +1693,7 @@ namespace Util_Library
             string query = "select " + idKolom + " from " + tabel + " where " + kolom + " like '" + EscapeLiteral(value) + "'";
 
             DataTable table = ExecuteSimpleQuery(tabel, query);
-            return table.Rows.Count > 0;
+            return table != null && table.Rows.Count > 0;
         }
 
         public bool CheckIfColumnExists(string table, string kolom)
@@ -1698,14 +1701,14 @@ namespace Util_Library
             
             string query = "select column_name from information_schema.columns where table_name = '" + EscapeLiteral(table) +"' and column_name = '" + EscapeLiteral(kolom) + "';";
             DataTable table2 = ExecuteSimpleQuery("information_scheme.columns", query);
-            return table2.Rows.Count > 0;
+            return table2 != null && table2.Rows.Count > 0;
         }
 
         public bool CheckIfTableExists(string table)
         {
             string query = "select * from information_schema.tables where table_name = '" + EscapeLiteral(table) + "';";
             DataTable table2 = ExecuteSimpleQuery("information_scheme.tables", query);
-            return table2.Rows.Count > 0;
+            return table2 != null && table2.Rows.Count > 0;
         }
 
         /// <summary>
