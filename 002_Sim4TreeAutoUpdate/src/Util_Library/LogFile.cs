@@ -62,8 +62,8 @@ namespace Util_Library
       }
       catch (Exception e)
       {
-        // Any failure leaves the object constructed with logging still enabled, so later calls
-        // depend on mLogFile having been opened.
+        // Any failure disables logging, so later calls do not depend on mLogFile having been opened.
+        mEnable_log = false;
         MessageBox.Show("Error: probleem bij creatie van logfile." + Util.NL(2) + "Procedure: LogFile constructor" + Util.NL(2) + "Path: '" + mLogPath + "'" + Util.NL(2) + "Boodschap: " + e.Message,
                                "Sim4Tree Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
