@@ -427,11 +427,11 @@ namespace FlexibleYieldTables
                     dbi = hdz[t, 23];
                 }
             }
-            // Row k of ewg is year k. Only columns 1 to 26 are copied, so the gwav value in column
-            // 27 is dropped and Hoofd reads 0 for it.
+            // Row k of ewg is year k. Columns 1 to 27 are copied, including the gwav value in
+            // column 27.
             for (int ewgrij = 1; ewgrij <= nt; ewgrij++)
             {
-                for (int ewgkolom = 1; ewgkolom <= 26; ewgkolom++)
+                for (int ewgkolom = 1; ewgkolom <= 27; ewgkolom++)
                 {
                     ewg[ewgrij, ewgkolom] = hdz[ewgrij, ewgkolom];
                 }

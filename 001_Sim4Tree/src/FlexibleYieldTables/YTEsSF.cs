@@ -568,7 +568,7 @@ namespace FlexibleYieldTables
             for (int itd = 1; itd <= nt; itd++)
             {
                 int itd1 = itd / 1;
-                for (int jtd = 1; jtd <= 26; jtd++)
+                for (int jtd = 1; jtd <= 27; jtd++)
                 {
                     dunningformulae[itd1, jtd] = sYT[itd, jtd];
                 }

@@ -635,12 +635,12 @@ namespace FlexibleYieldTables
                     incrementAt50 = table[row, 23];
                 }
             }
-            // Copies columns 1..26 of every fifth year into the summary. Column 27, the increment,
-            // is never copied, so it stays 0 in the summary.
+            // Copies columns 1..27 of every fifth year into the summary, including the increment in
+            // column 27.
             for (int yearIndex = 5; yearIndex <= nt; yearIndex += 5)
             {
                 int summaryRow = yearIndex / 5;
-                for (int column = 1; column <= 26; column++)
+                for (int column = 1; column <= 27; column++)
                 {
                     summary[summaryRow, column] = table[yearIndex, column];
                 }

@@ -666,10 +666,10 @@ namespace FlexibleYieldTables
 
             for (int stufe = 5; stufe <= nt; stufe = stufe + 5)
             {
-                // stufe 5, 10, ..., nt maps to rows 1..nt/5. Columns 1..26 are copied, and column
-                // 27 (gInc) is not.
+                // stufe 5, 10, ..., nt maps to rows 1..nt/5. Columns 1..27 are copied, including
+                // column 27 (gInc).
                 int dataindex = stufe / 5;
-                for (int col = 1; col <= 26; col++)
+                for (int col = 1; col <= 27; col++)
                 {
                     r[dataindex, col] = Yld[stufe, col];
                 }

@@ -396,7 +396,7 @@ namespace FlexibleYieldTables
             //naar een 5jrswaarde
             for (int de = 5; de <= nt; de += 5) {
                 int df = de / 5;
-                for (int dg = 1; dg <= 26; dg++) {
+                for (int dg = 1; dg <= 27; dg++) {
                     // Only fields 1..26 are copied to the 5-year rows, so b, l and s in fields
                     // 27..29 come back as 0.
                     p[df, dg] = r[de, dg];

@@ -378,7 +378,7 @@ namespace FlexibleYieldTables
             for (int de = 1; de <= nt; de ++)
             {
                 int df = de / 1;
-                for (int dg = 1; dg <= 26; dg++)
+                for (int dg = 1; dg <= 27; dg++)
                 {
                     p[df, dg] = r[de, dg];
                 }

@@ -561,10 +561,10 @@ namespace FlexibleYieldTables
             //Get die waardes net in by 5 jaar klasse
             for (int int22 = 5; int22 <= nt; int22 += 5)
             {
-                // Only ages that are multiples of 5 are kept. Row 1 holds age 5. Only columns 1 to
-                // 26 are copied.
+                // Only ages that are multiples of 5 are kept. Row 1 holds age 5. Columns 1 to 27
+                // are copied.
                 int int22a = int22 / 5;
-                for (int int22b = 1; int22b <= 26; int22b++)
+                for (int int22b = 1; int22b <= 27; int22b++)
                 {
                     v[int22a, int22b] = w[int22, int22b];
                 }
