@@ -37,7 +37,7 @@ namespace FlexibleYieldTables
                     double Hmax = tHmax[kl];
 
                     // Htopt
-                    Tuple<double[], double, double, double> top = Htopt(ptfb, Hmax, m);
+                    Tuple<double[], double, double, double> top = Htopt(ptfb, Hmax, m + 5);
                     double[] ht = top.Item1;
                     double t130 = top.Item2;
                     double t7 = top.Item3;
@@ -45,7 +45,7 @@ namespace FlexibleYieldTables
 
                     // Perk reads ht up to index m+2, so Htopt must fill at least that far. Item1
                     // of the result is not used here.
-                    Tuple<double, double[,]> res = Perk(ptfb, h50, m, in_, ht, t130, t7);
+                    Tuple<double, double[,]> res = Perk(ptfb, h50, m + 5, in_, ht, t130, t7);
                     double[,] tabel = res.Item2;
 
                     // Each class gets a consecutive id starting at 201.
@@ -81,8 +81,8 @@ namespace FlexibleYieldTables
                         double rvtot = tabel[t, 26];
                         // Column 29 is the diameter step across the thinning: the mean diameter
                         // before thinning five years later minus the diameter after thinning now.
-                        // For the last row (t = 18) the next row is never filled, so it reads as
-                        // zero.
+                        // For the last row (t = 18) the next row is filled because Perk runs five
+                        // years past m.
                         double rgroei = tabel[t + 1, 8] - tabel[t, 17];
 
                         ktab[kl, t, 0] = aant;
