@@ -126,8 +126,7 @@ namespace Util_Library
             // logging or a message box, for callers that only need to know whether a query
             // succeeds.
             StartTimer();
-            // It uses the connection string stored at construction or by the last method that
-            // reloaded it from Config, not a freshly read one.
+            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             query = Util.StringDeleteLastPart(query, Util.NL(1)); // e.g. eliminate an end of line in a string
@@ -190,6 +189,7 @@ namespace Util_Library
         public int ExecuteSimpleInsert(String insert_statement)
         {
             StartTimer();
+            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             insert_statement = Util.StringDeleteLastPart(insert_statement, Util.NL(1)); // e.g. eliminate an end of line in a string
@@ -233,6 +233,7 @@ namespace Util_Library
         public int ExecuteSimpleUpdate(String update_statement)
         {
             StartTimer();
+            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             update_statement = Util.StringDeleteLastPart(update_statement, Util.NL(1)); // e.g. eliminate an end of line in a string
@@ -318,6 +319,7 @@ namespace Util_Library
             NpgsqlTransaction l_transaction = null;
             try
             {
+                connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
                 OpenConnection(connectionString);
                 // The statement runs inside its own transaction. It is committed only after
                 // ExecuteNonQuery returns and rolled back on any exception, without showing a
@@ -354,6 +356,7 @@ namespace Util_Library
         public int ExecuteSimpleDelete(String delete_statement)
         {
             StartTimer();
+            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             delete_statement = Util.StringDeleteLastPart(delete_statement, Util.NL(1)); // e.g. eliminate an end of line in a string
@@ -394,6 +397,7 @@ namespace Util_Library
         {
 
             StartTimer();
+            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             if (LogFile.Instance != null) LogFile.Instance.Write(script, false);
@@ -523,6 +527,7 @@ namespace Util_Library
         public void TruncateTable(String tablename, bool restart_identity = false)
         {
             StartTimer();
+            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
             try
             {
@@ -554,6 +559,7 @@ namespace Util_Library
             // found remove_dupl method: http://wiki.postgresql.org/wiki/Deleting_duplicates
 
             StartTimer();
+            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             int l_total = 0;
