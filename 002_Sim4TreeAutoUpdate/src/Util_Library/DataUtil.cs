@@ -132,6 +132,7 @@ namespace Util_Library
             StartTimer();
 
             // Connect to database
+            connectionString = Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             // Execute query
@@ -330,6 +331,7 @@ namespace Util_Library
             NpgsqlTransaction transaction = null;
             try
             {
+                connectionString = Config.Instance.Create_Database_ConnectionString;
                 OpenConnection(connectionString);
                 transaction = mConnection.BeginTransaction();
                 //Execute query                      
@@ -580,6 +582,7 @@ namespace Util_Library
             StartTimer();
 
             //Open the connection
+            connectionString = Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             try
@@ -621,6 +624,7 @@ namespace Util_Library
             string q = "DELETE FROM " + tablename + Util.NL(1);
 
             //Open the connection
+            connectionString = Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             try
@@ -687,7 +691,7 @@ namespace Util_Library
         /// <returns>True if the value exists, otherwise likewise</returns>
         public bool CheckStringValueExists(DataTable dataTable, string field_name_to_check, string value_to_check)
         {
-            return CheckStringValueExists(dataTable, field_name_to_check + " = '" + value_to_check + "'");
+            return CheckStringValueExists(dataTable, field_name_to_check + " = '" + EscapeLiteral(value_to_check) + "'");
         }
 
         /// <summary>
