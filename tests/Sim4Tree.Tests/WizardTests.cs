@@ -338,6 +338,12 @@ namespace Sim4Tree.Tests
                     Wizard.Click(stap4, "uxBeheerToekomstDetaillerenToolStripButton");
                     Assert.Equal("50 jaar", Parameters.BeheerToekomstRegels.List.Single(r => r.SpeciesId == 3).Bedrijfstijd.ToString());
                     Assert.Contains("50 jaar", Column(toekomst, "uxBeheerToekomstBedrijfstijdColumn"));
+                    // Deleting the detail of the last species, the grid's last row, leaves a shorter grid.
+                    Util.DataGridViewSetCurrentRow(toekomst, toekomst.RowCount - 1);
+                    Wizard.Click(stap4, "uxBeheerToekomstDetaillerenToolStripButton");
+                    Util.DataGridViewSetCurrentRow(toekomst, toekomst.RowCount - 1);
+                    Wizard.Click(stap4, "uxBeheerToekomstVerwijderToolStripButton");
+                    Assert.Equal("Standaard (100 jaar)", Column(toekomst, "uxBeheerToekomstBedrijfstijdColumn").Split('|').Last());
                 }
                 finally
                 {

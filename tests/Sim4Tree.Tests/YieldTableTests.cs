@@ -68,6 +68,22 @@ namespace Sim4Tree.Tests
             }
         }
 
+        /// <summary>
+        /// De lopende aanwas van het laatste jaar rekent met de hoogten van de jaren erna, zoals
+        /// een langere tabel voor datzelfde jaar.
+        /// </summary>
+        [Fact]
+        public void ZomereikSF_LaatsteRijIsDieVanEenLangereTabel()
+        {
+            DataTable kort = YTZomereikSF.Hoofd(1, 120, ElkeVijfJaar());
+            DataRow laatste = kort.Rows[kort.Rows.Count - 1];
+            DataRow lang = YTZomereikSF.Hoofd(1, 125, ElkeVijfJaar()).Rows.Cast<DataRow>().Single(r => (string)r["iage"] == "120");
+
+            Assert.Equal("120", laatste["iage"]);
+            Assert.Equal(lang["icg"], laatste["icg"]);
+            Assert.Equal(lang["icv"], laatste["icv"]);
+        }
+
         [Fact]
         public void AmerikaanseEikSF_GeeftEnkelRijenVoorDeDunningsjaren()
         {
