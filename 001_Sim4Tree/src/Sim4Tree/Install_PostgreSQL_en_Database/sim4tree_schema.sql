@@ -276,7 +276,7 @@ CREATE VIEW vi_update_output_hard_data_with_restrictions AS
   r.rest_percentage_branch AS percentage_branch, o.ohd_ecoservice_7 AS ecoservice7_bomen, o.ohd_ecoservice_8 AS ecoservice8_grondvlak,
   o.ohd_ecoservice_9 AS ecoservice9_diameter, o.ohd_ecoservice_10 AS ecoservice10_volume
  FROM output_hard_data o JOIN restrictions r ON o.ohd_restriction = r.rest_id;
--- The six views below are the text that DataSim4Tree.3.cs (SwitchPixelTable) runs to recreate them.
+-- The six views below are the text that DataSim4Tree.SwitchPixelTable.cs runs to recreate them.
 CREATE OR REPLACE VIEW public.vi_map_output_hard_data AS
  SELECT output_hard_data.ohd_pixel_id, output_hard_data.ohd_time_step,
 output_hard_data.ohd_species_id, output_hard_data.ohd_age,
