@@ -328,14 +328,14 @@ namespace Sim4Tree.Classes
             string basemap_filepath = Config.Instance.Basemaps_List[3].Filepath;
             string file_extention = basemap_filepath.Split('.').Last();
             // The path must contain a '\'. Otherwise LastIndexOf returns -1 and Remove throws.
-            string getal1 = basemap_filepath.Remove(basemap_filepath.LastIndexOf('\\'))+"\\";
-            string getal2 = basemap_filepath.Split('\\').Last().Split('.').Take(1).Last().Split('_').Take(1).Last();
+            string basemap_folder = basemap_filepath.Remove(basemap_filepath.LastIndexOf('\\'))+"\\";
+            string basemap_basename = basemap_filepath.Split('\\').Last().Split('.').Take(1).Last().Split('_').Take(1).Last();
 
             // Same derivation as above, for basemap 4.
             string basemap_filepath2 = Config.Instance.Basemaps_List[4].Filepath;
             string file_extention2 = basemap_filepath2.Split('.').Last();
-            string getal3 = basemap_filepath2.Remove(basemap_filepath2.LastIndexOf('\\')) + "\\";
-            string getal4 = basemap_filepath2.Split('\\').Last().Split('.').Take(1).Last().Split('_').Take(1).Last();
+            string basemap_folder2 = basemap_filepath2.Remove(basemap_filepath2.LastIndexOf('\\')) + "\\";
+            string basemap_basename2 = basemap_filepath2.Split('\\').Last().Split('.').Take(1).Last().Split('_').Take(1).Last();
 
             // All path values and view texts are built before this point, but they only take
             // effect inside a matching case.
@@ -343,8 +343,8 @@ namespace Sim4Tree.Classes
             {
                 // The 2010 files carry no year suffix, so the bare base name is restored.
                 case 2010: // select all pixels from pixel_2010
-                    Config.Instance.Basemaps_List[3].Filepath = getal1 + getal2 + "." + file_extention;
-                    Config.Instance.Basemaps_List[4].Filepath = getal3 + getal4 + "." + file_extention2;
+                    Config.Instance.Basemaps_List[3].Filepath = basemap_folder + basemap_basename + "." + file_extention;
+                    Config.Instance.Basemaps_List[4].Filepath = basemap_folder2 + basemap_basename2 + "." + file_extention2;
                     // These lookup switches run before the pixel script executes, each as its own
                     // step. If the script fails afterwards, the lookup tables and basemap paths
                     // have already moved to the new year.
@@ -402,8 +402,8 @@ namespace Sim4Tree.Classes
                     break;
                 case 2020: // select all pixels from pixel_2020
                     // 2020 files carry the year as a suffix, e.g. "bos" becomes "bos_2020.tif".
-                    Config.Instance.Basemaps_List[3].Filepath = getal1 + getal2 + "_"+pixel_table_year.ToString() + "." + file_extention;
-                    Config.Instance.Basemaps_List[4].Filepath = getal3 + getal4 + "_"+pixel_table_year.ToString() + "." + file_extention2;
+                    Config.Instance.Basemaps_List[3].Filepath = basemap_folder + basemap_basename + "_"+pixel_table_year.ToString() + "." + file_extention;
+                    Config.Instance.Basemaps_List[4].Filepath = basemap_folder2 + basemap_basename2 + "_"+pixel_table_year.ToString() + "." + file_extention2;
                     SwitchManagementRegion(pixel_table_year);
                     // From 2020 on, the benefit tables follow the pixel year itself.
                     SwitchBenefitOther(pixel_table_year);

@@ -37,7 +37,7 @@ namespace Sim4Tree.Classes
             string where_stat;
 
             double parameter;
-            int afterwork;
+            int calculate_with_ecosystem_service_id;
 
 
             // De lus van baten uit subsidiegelden is "BatenSubsidie_view_DataTable" (tabel "benefits_subsidies")
@@ -80,18 +80,18 @@ namespace Sim4Tree.Classes
                                 
                                 if (baten_subsidieSpc_Row["cbm_calculate_with_ecosystem_service1"] != DBNull.Value)
                                 {
-                                    afterwork = Convert.ToInt32(baten_subsidieSpc_Row["cbm_calculate_with_ecosystem_service1"]);
+                                    calculate_with_ecosystem_service_id = Convert.ToInt32(baten_subsidieSpc_Row["cbm_calculate_with_ecosystem_service1"]);
                                 }
                                 else
                                 {
-                                    afterwork = int.MinValue;
+                                    calculate_with_ecosystem_service_id = int.MinValue;
                                 }
 
                                 DataSim4Tree.Instance.Output_hard_data_Update_BatenSubsidie_Per_Soort(Convert.ToInt32(baten_subsidieSpc_Row["bes_id"]),
                                                                                                         Convert.ToInt32(baten_subsidieSpc_Row["bess_species_id"]),
                                                                                                         benefit_subsidies_amount, 
                                                                                                         baten_subsidieSpc_Row["cbm_implementation_code"].ToString().ToUpper().Trim(),
-                                                                                                        parameter, afterwork);
+                                                                                                        parameter, calculate_with_ecosystem_service_id);
                             }
                         }
                         else
@@ -136,8 +136,8 @@ namespace Sim4Tree.Classes
             double benefit_other_amount;
             double moment_parameter;
             string code = "";
-            int afterwork1;
-            int afterwork2;
+            int calculate_with_ecosystem_service_id1;
+            int calculate_with_ecosystem_service_id2;
 
 
             // index counts only enabled rows and maps to the ohd_benefit_other_N columns in order.
@@ -198,20 +198,20 @@ namespace Sim4Tree.Classes
 
                     if (batenRow["cbm_calculate_with_ecosystem_service1"] != DBNull.Value)
                     {
-                        afterwork1 = Convert.ToInt32(batenRow["cbm_calculate_with_ecosystem_service1"]);
+                        calculate_with_ecosystem_service_id1 = Convert.ToInt32(batenRow["cbm_calculate_with_ecosystem_service1"]);
                     }
                     else
                     {
-                        afterwork1 = int.MinValue;
+                        calculate_with_ecosystem_service_id1 = int.MinValue;
                     }
                     
                     if (batenRow["cbm_calculate_with_ecosystem_service2"] != DBNull.Value)
                     {
-                        afterwork2 = Convert.ToInt32(batenRow["cbm_calculate_with_ecosystem_service2"]);
+                        calculate_with_ecosystem_service_id2 = Convert.ToInt32(batenRow["cbm_calculate_with_ecosystem_service2"]);
                     }
                     else
                     {
-                        afterwork2 = int.MinValue;
+                        calculate_with_ecosystem_service_id2 = int.MinValue;
                     }
 
 
@@ -219,7 +219,7 @@ namespace Sim4Tree.Classes
                                                                                 benefit_other_amount, 
                                                                                 batenRow["cbm_implementation_code"].ToString().ToUpper().Trim(),
                                                                                 code, 
-                                                                                moment_parameter, afterwork1, afterwork2);
+                                                                                moment_parameter, calculate_with_ecosystem_service_id1, calculate_with_ecosystem_service_id2);
                     index++;
                 }
             }

@@ -672,7 +672,7 @@ namespace Sim4Tree.Forms
 
 		private void uxKostenJaarlijksToevoegenToolStripButton_Click(object sender, EventArgs e)
 		{
-			string new_soil = "";
+			string new_description = "";
 			try
 			{
 				Cursor = Cursors.Default;
@@ -685,7 +685,7 @@ namespace Sim4Tree.Forms
 				else
 				{
 					// Cancel or a description of only spaces adds nothing.
-					if (Util.InputBox("Nieuwe jaarlijkse kost", "Omschrijving nieuwe jaarlijkse kost:", ref new_soil, Config.Instance.Application_Language) == DialogResult.OK && new_soil.Trim() != "")
+					if (Util.InputBox("Nieuwe jaarlijkse kost", "Omschrijving nieuwe jaarlijkse kost:", ref new_description, Config.Instance.Application_Language) == DialogResult.OK && new_description.Trim() != "")
 					{
 						Cursor = Cursors.WaitCursor;
 						Application.DoEvents();
@@ -693,7 +693,7 @@ namespace Sim4Tree.Forms
 						mKostenJaarlijks_DataTable.Rows.Add();
 						int rowIndex = mKostenJaarlijks_DataTable.Rows.Count - 1;
 						mKostenJaarlijks_DataTable.Rows[rowIndex]["cog_id"] = mKostenJaarlijks_Next_Id;
-						mKostenJaarlijks_DataTable.Rows[rowIndex]["cog_description_nl"] = new_soil.Trim();
+						mKostenJaarlijks_DataTable.Rows[rowIndex]["cog_description_nl"] = new_description.Trim();
 						mKostenJaarlijks_DataTable.Rows[rowIndex]["cog_enable"] = true;
 						mKostenJaarlijks_DataTable.Rows[rowIndex]["cog_cost_amount"] = 0;
 						mKostenJaarlijks_DataTable.Rows[rowIndex]["cog_viewing_order"] = mKostenJaarlijks_Next_Viewing_Order;

@@ -421,23 +421,23 @@ namespace Sim4Tree.Forms
         }
         private void BepaalNietProductieveDataSortButtons()
         {
-            bool lEnableOpOmlaagKnop = true;
             bool lEnableOpOmhoogKnop = true;
+            bool lEnableOpOmlaagKnop = true;
             // Both move buttons are disabled with fewer than two items or no selection. Up needs
             // index ≥ 1 and down needs index < count-1, so the ends of the list can't move past
             // the edge.
             if (this.nietProductieveDataSortListBox.Items.Count < 2 || this.nietProductieveDataSortListBox.SelectedIndex == -1)
             {
-                lEnableOpOmlaagKnop = false;
                 lEnableOpOmhoogKnop = false;
+                lEnableOpOmlaagKnop = false;
             }
             else
             {
-                if (this.nietProductieveDataSortListBox.SelectedIndex < 1) lEnableOpOmlaagKnop = false;
-                if (this.nietProductieveDataSortListBox.SelectedIndex >= this.nietProductieveDataSortListBox.Items.Count - 1) lEnableOpOmhoogKnop = false;
+                if (this.nietProductieveDataSortListBox.SelectedIndex < 1) lEnableOpOmhoogKnop = false;
+                if (this.nietProductieveDataSortListBox.SelectedIndex >= this.nietProductieveDataSortListBox.Items.Count - 1) lEnableOpOmlaagKnop = false;
             }
-            this.nietProductieveDataSortUpToolStripButton.Enabled = lEnableOpOmlaagKnop;
-            this.nietProductieveDataSortDownToolStripButton.Enabled = lEnableOpOmhoogKnop;
+            this.nietProductieveDataSortUpToolStripButton.Enabled = lEnableOpOmhoogKnop;
+            this.nietProductieveDataSortDownToolStripButton.Enabled = lEnableOpOmlaagKnop;
         }
         private string BepaalNietProductieveDataSortOrderBy()
         {

@@ -576,20 +576,20 @@ namespace Sim4Tree.Forms
         /// </summary>
         private void BepaalDataSortButtons()
         {
-            bool on = true, down = true;
+            bool up = true, down = true;
             if (this.uxDataSortListBox.Items.Count < 2 || this.uxDataSortListBox.SelectedIndex == -1)
             {
-                on = false;
+                up = false;
                 down = false;
             }
             else
             {
                 if (this.uxDataSortListBox.SelectedIndex < 1)
-                    on = false;
+                    up = false;
                 if (this.uxDataSortListBox.SelectedIndex >= this.uxDataSortListBox.Items.Count - 1)
                     down = false;
             }
-            this.uxDataSortUpToolStripButton.Enabled = on;
+            this.uxDataSortUpToolStripButton.Enabled = up;
             this.uxDataSortDownToolStripButton.Enabled = down;
         }
 

@@ -649,9 +649,9 @@ namespace Sim4Tree.Forms
                     mAantalPixelsChopDownSc = Convert.ToInt32(DataUtil.Instance.ExecuteSimpleQuery("pxl_s", sql_pixels_chop_down_sc).Rows[0][0]);
                 }
 
-                foreach (int hm in Parameters.KapregimeVerjongingRegels.RegelIndexesVersneldeOmvormingMetMaxOppervlakte())
+                foreach (int regelIndex in Parameters.KapregimeVerjongingRegels.RegelIndexesVersneldeOmvormingMetMaxOppervlakte())
                 {
-                    Pixel_area_count_hd = BeperkAantalChopDownTotVersneldeOmvormingMax(time_step, hm);
+                    Pixel_area_count_hd = BeperkAantalChopDownTotVersneldeOmvormingMax(time_step, regelIndex);
                     // The running cut count is reduced by the pixels the call reports as not cut,
                     // so the area cap and the "any cut" check below see only the real cuts.
                     cutCounter = cutCounter - Pixel_area_count_hd;
