@@ -243,11 +243,11 @@ namespace Sim4Tree.Classes
             if (speciesId != 0)
             {
                 int modelManagementScenarioId;
-                // Int32.MinValue (-2147483648) marks an unset scenario. The afforestation species
+                // int.MinValue marks an unset scenario. The afforestation species
                 // and ids of 90 and above always fall back to the model's standard scenario, even
                 // when the rule has one.
                 if (mList[index].Beheer != null &&
-                    mList[index].Beheer.ModelManagementScenarioId != -2147483648 &&
+                    mList[index].Beheer.ModelManagementScenarioId != int.MinValue &&
                     speciesId != Sim4Tree.Classes.Bebossing.Instance.Bebossing_SpeciesId &&
                     speciesId < 90)
                 {

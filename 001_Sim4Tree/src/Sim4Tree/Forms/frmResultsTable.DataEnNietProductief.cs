@@ -336,8 +336,7 @@ namespace Sim4Tree.Forms
         #region NietProductieveData
         private void ConfigureUI_NietProductieveData()
         {
-            TabPage nietProductieveDataTabPage = this.uxMainTabControl.TabPages[1];
-            // Assumes the non-productive page is tab index 1.
+            TabPage nietProductieveDataTabPage = this.uxMainTabControl.TabPages[TAB_NIET_PRODUCTIEVE_DATA];
             nietProductieveDataTabPage.Text = nietProductieveDataTabPage.Text + " (" + Parameters.StartYear.ToString() + " - " + Parameters.SimulatieduurTot.ToString() + ")";
 
             this.kostenEnBatenRadioButton.Enabled = Parameters.KostenBatenBereken;
