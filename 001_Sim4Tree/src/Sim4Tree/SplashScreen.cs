@@ -393,7 +393,7 @@ namespace Sim4Tree
                 // Each reference time is divided by the total run time. Times of 0, 2000 and 5000
                 // ms with a close at 10000 ms give "0 0.2 0.5 ". The invariant format keeps '.' as
                 // the decimal mark to match the parse.
-                strPercents = strPercents + ((double)dbl / elapsedTime).ToString("0.####", NumberFormatInfo.InvariantInfo) + " ";
+                strPercents = strPercents + (dbl / elapsedTime).ToString("0.####", NumberFormatInfo.InvariantInfo) + " ";
             }
             TimeStampObserverDataLayer.SetStringValue(REGVALUE_PB_PERCENTS, strPercents);
             //store the miliseconds that need to be waited for one tik
@@ -454,14 +454,14 @@ namespace Sim4Tree
                     // This gives whole seconds left plus 1. At 0.4 with an increment of 0.0025:
                     // 240 ticks × 50 ms = 12000 ms, which becomes 12 + 1 = 13. When the result is
                     // 1 (less than 1 s left), "..." is shown instead.
-                    int miliSeconds = 1 + (int)((double)TIMER_INTERVAL * ((double)(1 - m_dblLastCompletionFraction) / m_dblPBIncrementPerTimerInterval)) / 1000;
-                    if (miliSeconds == 1)
+                    int secondsLeft = 1 + (int)(TIMER_INTERVAL * ((1 - m_dblLastCompletionFraction) / m_dblPBIncrementPerTimerInterval)) / 1000;
+                    if (secondsLeft == 1)
                     {
                         SetRemainintTimeCrossThread("...");
                     }
                     else
                     {
-                        SetRemainintTimeCrossThread(string.Format("{0} seconden resterende", miliSeconds));
+                        SetRemainintTimeCrossThread(string.Format("{0} seconden resterende", secondsLeft));
                     }
 
                 }

@@ -93,7 +93,7 @@ namespace Sim4Tree.Classes
             // evenness H/ln(n).
             if (geen_noemer)
             {
-                return Convert.ToDouble(-1) * _sum / 1;
+                return Convert.ToDouble(-1) * _sum;
             }
 
             return Convert.ToDouble(-1) * _sum / ln_n;
