@@ -11,104 +11,104 @@ namespace FlexibleYieldTables
         /// </summary>
         public static double[,,] Hoofd()
         {
-            double growthSeriesNumber_d3_1 = 200.0;
-            double[] parBerk_d1_28 = new double[]
+            double growthSeriesNumber = 200.0;
+            double[] parBerk = new double[]
             {0.0000000000000000, 1.3197868000, 1065.6372072000, 16.4603389000, 0.7913983000, 5.7658959000, 0.0000000000000000, 0.0000000000000000, 1.3952287000, 0.0541752000,
             19.4648395000, 0.5623588000, 0.4383531000, 0.0955607000, 0.2417788000, 0.0000000000000000, 0.0000000000000000, 0.0000000000000000, 0.2417788000, 1.1265511000,
             0.0003495000, 0.8382756000, -0.0042439000, 0.8000000000, 0.9928645000, 1.5429100000, 1.2423500000, -2.6650600000, 0.8452046000, 0.9552705000, 0.7921849000,
             0.0, 5000.0, 7.0};
 
             double[] hg_d5 = { 0.000, 23.200, 20.400, 17.600, 14.800, 12.000, 0.0, 0.0, 0.000 };
-            int ntmax_d3_27 = 100;
-            int maxtgr_d3_28 = 5;
+            int ntmax = 100;
+            int maxtgr = 5;
             // Integer division gives 20 five-year steps for 100 years.
-            double nty_d3_28 = ntmax_d3_27 / 5;
-            double[,,] perksum_d3_1 = new double[maxtgr_d3_28 + 1, (int)nty_d3_28 + 1, 30];
+            double nty = ntmax / 5;
+            double[,,] perksum = new double[maxtgr + 1, (int)nty + 1, 30];
 
             // This loop runs only for ks3 = 4.
-            for (int ks3_d3_1 = 4; ks3_d3_1 <= 4; ks3_d3_1++)
+            for (int ks3 = 4; ks3 <= 4; ks3++)
             {
-                for (int ktgr_d3_1 = 1; ktgr_d3_1 <= maxtgr_d3_28; ktgr_d3_1++)
+                for (int ktgr = 1; ktgr <= maxtgr; ktgr++)
                 {
                     // Index 0 and entries 6 to 8 of hg_d5 are not reached, because the class loop
                     // runs from 1 to 5.
-                    double htmax_d3_18 = hg_d5[ktgr_d3_1];
+                    double htmax = hg_d5[ktgr];
 
-                    var resHtopt = Htopt(parBerk_d1_28, ntmax_d3_27,  htmax_d3_18);
-                    double ht70_d3_9 = resHtopt.Item1;
-                    double[] hTx_d3_18 = resHtopt.Item2;
-                    double bex_d3_9 = resHtopt.Item3;
-                    double bxx_d3_9 = resHtopt.Item4;
+                    var resHtopt = Htopt(parBerk, ntmax,  htmax);
+                    double ht70 = resHtopt.Item1;
+                    double[] hTx = resHtopt.Item2;
+                    double bex = resHtopt.Item3;
+                    double bxx = resHtopt.Item4;
 
-                    var resPerk = Perk(parBerk_d1_28, htmax_d3_18, ntmax_d3_27, ks3_d3_1, hTx_d3_18, bex_d3_9, bxx_d3_9);
-                    double H50W_d3_9 = resPerk.Item1;
+                    var resPerk = Perk(parBerk, htmax, ntmax, ks3, hTx, bex, bxx);
+                    double H50W = resPerk.Item1;
                     double[,] perkA = resPerk.Item2;
 
-                    growthSeriesNumber_d3_1 = growthSeriesNumber_d3_1 + 1;
-                    for (int nt_d3_1 = 1; nt_d3_1 <= nty_d3_28; nt_d3_1++)
+                    growthSeriesNumber = growthSeriesNumber + 1;
+                    for (int nt = 1; nt <= nty; nt++)
                     {
-                        double aAge = perkA[nt_d3_1, 1];
-                        double aHt = perkA[nt_d3_1, 2];
-                        double aN = perkA[nt_d3_1, 3];
-                        double aFak = perkA[nt_d3_1, 4];
-                        double aB = perkA[nt_d3_1, 5];
-                        double aG = perkA[nt_d3_1, 6];
-                        double aGk = perkA[nt_d3_1, 7];
-                        double aGkm = perkA[nt_d3_1, 8]; // mean diameter
-                        double aZm = perkA[nt_d3_1, 9]; // mean height
-                        double aZhm = perkA[nt_d3_1, 10];
-                        double aGs = perkA[nt_d3_1, 11];
-                        double aVs = perkA[nt_d3_1, 12];
-                        double aHfz = perkA[nt_d3_1, 13];
-                        double aVz = perkA[nt_d3_1, 14];
-                        double aGz = perkA[nt_d3_1, 15];
-                        double aIst = perkA[nt_d3_1, 16];
-                        double aBk = perkA[nt_d3_1, 17];
-                        double aT = perkA[nt_d3_1, 18];
-                        double aDiHa = perkA[nt_d3_1, 19];
-                        double aDiHb = perkA[nt_d3_1, 20];
-                        double aXkor = perkA[nt_d3_1, 21];
-                        double aDxDa = perkA[nt_d3_1, 22];
-                        double aDvDa = perkA[nt_d3_1, 23];
-                        double aGWz = perkA[nt_d3_1, 24];
-                        double aVWz = perkA[nt_d3_1, 25];
-                        double aiN = perkA[nt_d3_1, 26];
-                        double aHs = perkA[nt_d3_1, 27];
+                        double aAge = perkA[nt, 1];
+                        double aHt = perkA[nt, 2];
+                        double aN = perkA[nt, 3];
+                        double aFak = perkA[nt, 4];
+                        double aB = perkA[nt, 5];
+                        double aG = perkA[nt, 6];
+                        double aGk = perkA[nt, 7];
+                        double aGkm = perkA[nt, 8]; // mean diameter
+                        double aZm = perkA[nt, 9]; // mean height
+                        double aZhm = perkA[nt, 10];
+                        double aGs = perkA[nt, 11];
+                        double aVs = perkA[nt, 12];
+                        double aHfz = perkA[nt, 13];
+                        double aVz = perkA[nt, 14];
+                        double aGz = perkA[nt, 15];
+                        double aIst = perkA[nt, 16];
+                        double aBk = perkA[nt, 17];
+                        double aT = perkA[nt, 18];
+                        double aDiHa = perkA[nt, 19];
+                        double aDiHb = perkA[nt, 20];
+                        double aXkor = perkA[nt, 21];
+                        double aDxDa = perkA[nt, 22];
+                        double aDvDa = perkA[nt, 23];
+                        double aGWz = perkA[nt, 24];
+                        double aVWz = perkA[nt, 25];
+                        double aiN = perkA[nt, 26];
+                        double aHs = perkA[nt, 27];
 
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 0] = growthSeriesNumber_d3_1;
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 1] = ktgr_d3_1;
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 2] = ks3_d3_1;
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 3] = aAge;
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 4] = Math.Round(aHt, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 5] = Math.Round(aN, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 6] = Math.Round(aFak, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 7] = Math.Round(aB, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 8] = Math.Round(aG, 0);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 9] = Math.Round(aGk, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 10] = Math.Round(aGkm, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 11] = Math.Round(aZm, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 12] = Math.Round(aZhm, 0);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 13] = Math.Round(aGs, 0);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 14] = Math.Round(aVs, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 15] = Math.Round(aHfz, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 16] = Math.Round(aVz, 0);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 17] = Math.Round(aGz, 0);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 18] = Math.Round(aIst, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 19] = Math.Round(aBk, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 20] = Math.Round(aT, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 21] = Math.Round(aDiHa, 0);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 22] = Math.Round(aDiHb, 2);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 23] = Math.Round(aXkor, 2);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 24] = Math.Round(aDxDa, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 25] = Math.Round(aDvDa, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 26] = Math.Round(aGWz, 0);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 27] = Math.Round(aVWz, 1);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 28] = Math.Round(aiN, 0);
-                        perksum_d3_1[ktgr_d3_1, nt_d3_1, 29] = Math.Round(aHs, 2);
+                        perksum[ktgr, nt, 0] = growthSeriesNumber;
+                        perksum[ktgr, nt, 1] = ktgr;
+                        perksum[ktgr, nt, 2] = ks3;
+                        perksum[ktgr, nt, 3] = aAge;
+                        perksum[ktgr, nt, 4] = Math.Round(aHt, 1);
+                        perksum[ktgr, nt, 5] = Math.Round(aN, 1);
+                        perksum[ktgr, nt, 6] = Math.Round(aFak, 1);
+                        perksum[ktgr, nt, 7] = Math.Round(aB, 1);
+                        perksum[ktgr, nt, 8] = Math.Round(aG, 0);
+                        perksum[ktgr, nt, 9] = Math.Round(aGk, 1);
+                        perksum[ktgr, nt, 10] = Math.Round(aGkm, 1);
+                        perksum[ktgr, nt, 11] = Math.Round(aZm, 1);
+                        perksum[ktgr, nt, 12] = Math.Round(aZhm, 0);
+                        perksum[ktgr, nt, 13] = Math.Round(aGs, 0);
+                        perksum[ktgr, nt, 14] = Math.Round(aVs, 1);
+                        perksum[ktgr, nt, 15] = Math.Round(aHfz, 1);
+                        perksum[ktgr, nt, 16] = Math.Round(aVz, 0);
+                        perksum[ktgr, nt, 17] = Math.Round(aGz, 0);
+                        perksum[ktgr, nt, 18] = Math.Round(aIst, 1);
+                        perksum[ktgr, nt, 19] = Math.Round(aBk, 1);
+                        perksum[ktgr, nt, 20] = Math.Round(aT, 1);
+                        perksum[ktgr, nt, 21] = Math.Round(aDiHa, 0);
+                        perksum[ktgr, nt, 22] = Math.Round(aDiHb, 2);
+                        perksum[ktgr, nt, 23] = Math.Round(aXkor, 2);
+                        perksum[ktgr, nt, 24] = Math.Round(aDxDa, 1);
+                        perksum[ktgr, nt, 25] = Math.Round(aDvDa, 1);
+                        perksum[ktgr, nt, 26] = Math.Round(aGWz, 0);
+                        perksum[ktgr, nt, 27] = Math.Round(aVWz, 1);
+                        perksum[ktgr, nt, 28] = Math.Round(aiN, 0);
+                        perksum[ktgr, nt, 29] = Math.Round(aHs, 2);
                     }
                 }
             }
-            return perksum_d3_1;
+            return perksum;
             }
 
             /// <summary>
@@ -196,7 +196,7 @@ namespace FlexibleYieldTables
             double drx1 = 0.0;
             // The spacing factor for the initial stem number. With 5000 stems, 107.457/sqrt(5000)
             // is about 1.52.
-            double dDso_d3_18 = 107.457 / Math.Sqrt(dnaorg);
+            double dDso = 107.457 / Math.Sqrt(dnaorg);
             drx1 = 107.457 / Math.Sqrt(dna);
 
             double h;
@@ -432,7 +432,7 @@ namespace FlexibleYieldTables
                     hoheo1 = Math.Pow(dha55 - t130, c[11]) - Math.Pow(dha50 - t130, c[11]);
                     hoheuo = c[8] * (c[12] * hoheu1 + (1.0 - c[12]) * hoheo1);
                     pd = phi2 * phim * hoheuo * Math.Sqrt(h50);
-                    dDso_d3_18 = 107.457 / Math.Sqrt(dnaorg);
+                    dDso = 107.457 / Math.Sqrt(dnaorg);
                     dna = dnaorg;
                     dib = 0.0;
                     dBd = 0.0;
@@ -447,10 +447,10 @@ namespace FlexibleYieldTables
                         // number, the inverse of drx1 = 107.457/sqrt(N).
                         drx1 = h * pvd / 100.0;
                         double dmp = c[14] + c[15] * h50 + c[16] * Math.Sqrt(tgrneu) + c[17] * hxjetzt;
-                        ds = ddmg * (dmp * drx1 / dDso_d3_18 + 1.0 - dmp);
+                        ds = ddmg * (dmp * drx1 / dDso + 1.0 - dmp);
                         if (tgrneu >= 7)
                         {
-                            ds = ddmg * (c[18] * drx1 / dDso_d3_18 + 1.0 - c[18]);
+                            ds = ddmg * (c[18] * drx1 / dDso + 1.0 - c[18]);
                         }
                         // Mean diameter after thinning is never allowed below the diameter before
                         // thinning, so removing stems can only raise it.
@@ -475,10 +475,10 @@ namespace FlexibleYieldTables
                         else
                         {
                             dmp = c[14] + c[15] * h50 + c[16] * Math.Sqrt(tgrneu) + c[17] * hxjetzt;
-                            ds = ddmg * (dmp * drx1 / dDso_d3_18 + 1.0 - dmp);
+                            ds = ddmg * (dmp * drx1 / dDso + 1.0 - dmp);
                             if (tgrneu >= 7)
                             {
-                                ds = ddmg * (c[18] * drx1 / dDso_d3_18 + 1.0 - c[18]);
+                                ds = ddmg * (c[18] * drx1 / dDso + 1.0 - c[18]);
                             }
                             if (ds <= ddmg)
                             {
