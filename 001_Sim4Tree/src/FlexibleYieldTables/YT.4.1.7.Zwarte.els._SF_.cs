@@ -63,9 +63,6 @@ namespace FlexibleYieldTables
             double[] sciDI = { 0.00, 28.803, 25.776, 22.619, 19.317, 15.857, 0.00d, 0.00d, 0.00d };
 
             double beta01 = 200;
-            // Dividing by 1 keeps one output row per year, matching the one-to-one copy j = i / 1
-            // at the end of Perk.
-            double nr = (double)nt / 1;
 
             double h50New;
             double h130New = 0;
@@ -99,7 +96,7 @@ namespace FlexibleYieldTables
 
                     beta01++;
                     //inner loop is the actual age
-                    for (int ir = 1; ir <= nr; ir++)
+                    for (int ir = 1; ir <= nt; ir++)
                     {
                         // Column numbers follow the layout Perk writes into yTable; a reorder
                         // there must be mirrored here.
@@ -677,10 +674,9 @@ namespace FlexibleYieldTables
 
             for(int i = 1; i <= nt; i++)
             {
-                int j = i / 1;
                 for (int col = 1; col <= 27; col++)
                 {
-                    yra[j, col] = yTable[i, col];
+                    yra[i, col] = yTable[i, col];
                 }
             }
 

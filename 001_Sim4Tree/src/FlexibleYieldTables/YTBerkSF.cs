@@ -28,7 +28,6 @@ namespace FlexibleYieldTables
                 // height curve on this value.
                 double[] h50 = { 0, 23.2, 20.4, 17.6, 14.8, 12, 0, 0, 0 };
             
-            double nc = nt / 1;
             DataTable dt = new DataTable();
 
             dt.Clear();
@@ -85,7 +84,7 @@ namespace FlexibleYieldTables
                     mms_id = mms_id + 1;
                     // Perk returns rows 1..nt. A year becomes a table row only when the list marks
                     // it with a value above zero.
-                    for (int k = 1; k <= nc; k++)
+                    for (int k = 1; k <= nt; k++)
                     {
                         double a = tuppvHt[k, 1];
                         double b = tuppvHt[k, 2];
@@ -187,7 +186,7 @@ namespace FlexibleYieldTables
             double sper = 3 * dgn + 10;
             // This holds pi. All diameter and basal-area conversions use d = 200 * sqrt(g / n /
             // pi).
-            double hm = 3.141592653589;
+            double pi = 3.141592653589;
             double fnv = c[32];
 
             // Grade 6 and above start with 60 % of the initial stem count.
@@ -197,7 +196,7 @@ namespace FlexibleYieldTables
             double ar1 = c[5];
             // This is the basal area at 7 m height, from the initial stem count and the diameter
             // c[5].
-            double gd1 = fnv * hm * Math.Pow(ar1 / 200, 2);
+            double gd1 = fnv * pi * Math.Pow(ar1 / 200, 2);
 
             double fnnd = fnv;
             double fnd = 0;
@@ -279,7 +278,7 @@ namespace FlexibleYieldTables
                 else if (htop <= c[33])
                 {
                     gv = gd1 * Math.Pow(Math.Pow((htop - 1.3) / 5.7, c[4]), 2);
-                    dv = 200 * Math.Sqrt(gv / fnv / hm);
+                    dv = 200 * Math.Sqrt(gv / fnv / pi);
                     gr = gv;
                     dr = dv;
 
@@ -303,12 +302,12 @@ namespace FlexibleYieldTables
                         fnd = fnv - fnnd;
                         // dnd is still the value carried from the previous year here. On this path
                         // fnnd equals fnv, so fnd and gnd come out as 0.
-                        gnd = fnd * hm * Math.Pow(dnd / 200, 2);
+                        gnd = fnd * pi * Math.Pow(dnd / 200, 2);
                         gr = gv - gnd;
                         // If removal would leave no basal area, the thinning is undone.
                         if (gr <= 0)
                         { gr = gv; }
-                        dr = 200 * Math.Sqrt(gr / fnnd / hm);
+                        dr = 200 * Math.Sqrt(gr / fnnd / pi);
                     }
 
                     hgv = (c[19] + c[20] * iage) * Math.Pow(htop, c[21] - c[22] * htop);
@@ -338,7 +337,7 @@ namespace FlexibleYieldTables
                 {
                     gv = gd1 + gInc;
                     gr = gv;
-                    dv = 200 * Math.Sqrt(gv / fnv / hm);
+                    dv = 200 * Math.Sqrt(gv / fnv / pi);
                     dr = dv;
                     gnd = 0;
                     dnd = 0;
@@ -362,11 +361,11 @@ namespace FlexibleYieldTables
                     if (kpr == 1)
                     {
                         fnd = fnv - fnnd;
-                        gnd = fnd * hm * Math.Pow(dnd / 200, 2);
+                        gnd = fnd * pi * Math.Pow(dnd / 200, 2);
                         gr = gv - gnd;
                         if (gr <= 0)
                         { gr = gv; }
-                        dr = 200 * Math.Sqrt(gr / fnnd / hm);
+                        dr = 200 * Math.Sqrt(gr / fnnd / pi);
                     }
 
                     hgv = (c[19] + c[20] * iage) * Math.Pow(htop, c[21] - c[22] * htop);
@@ -395,7 +394,7 @@ namespace FlexibleYieldTables
                     // on top of the remaining basal area.
                     gv = gr + gInc;
                     gr = gv;
-                    dv = 200 * Math.Sqrt(gv / fnv / hm);
+                    dv = 200 * Math.Sqrt(gv / fnv / pi);
 
                     let1 = 3 * tgrnew + 10;
                     if (let1 <= xx)
@@ -461,11 +460,11 @@ namespace FlexibleYieldTables
                             // The remaining basal area follows from the remaining stems and their
                             // diameter. The removed part is the difference, and its diameter is
                             // derived only when both the area and the stem count are positive.
-                            gr = fnnd * hm * Math.Pow(dr / 200, 2);
+                            gr = fnnd * pi * Math.Pow(dr / 200, 2);
                             gnd = gv - gr;
                             if (gnd > 0 && fnd > 0)
                             {
-                                dnd = 200 * Math.Sqrt(gnd / fnd / hm);
+                                dnd = 200 * Math.Sqrt(gnd / fnd / pi);
                             }
                         }
                     }
@@ -541,11 +540,10 @@ namespace FlexibleYieldTables
 
             for (int k = 1; k <= nt; k++)
             {
-                int row = k / 1;
                 // Only columns 1..27 are copied into the output array.
                 for (int l = 1; l <= 27; l++)
                 {
-                    opvhtg[row, l] = tafel[k, l];
+                    opvhtg[k, l] = tafel[k, l];
                 }
             }
 

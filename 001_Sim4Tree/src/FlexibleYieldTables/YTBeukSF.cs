@@ -66,7 +66,6 @@ namespace FlexibleYieldTables
             // Index 0 and 6..8 are zero, so only site classes 1..5 yield a height at age 70.
             double[] eArray = new double[] { 0, 28.8, 25.2, 21.6, 18, 14.4, 0, 0, 0 };
             // Integer division by 1 leaves nt unchanged; the loop below runs j from 1 to nt.
-            double nt1 = nt / 1;
 
             DataTable k = new DataTable();
             k.Clear();
@@ -121,7 +120,7 @@ namespace FlexibleYieldTables
                     // Perk's first result is not used here; only the per-year matrix is read back.
                     Tuple<double, double[,]> lh70c_yv = Perk(aArray, h70c, nt, i, ht, t1, t7, yearsBetweenThinningListAllYears);
                     double[,] yv = lh70c_yv.Item2;
-                    for (int j = 1; j <= nt1; j++)
+                    for (int j = 1; j <= nt; j++)
                     {
                         double iage = yv[j, 1];
                         double htop = yv[j, 2];
@@ -224,7 +223,7 @@ namespace FlexibleYieldTables
             double bs = 1;
             double bt = ktgr;
             double bu = 3 * bt + 10;
-            double bv = 3.141592653589;
+            double pi = 3.141592653589;
             double fnv = c[44];
             // Stands with ktgr of 6 or more start with 60 percent of the base stem number.
             if (ktgr >= 6) { fnv = 0.6 * c[44]; }
@@ -232,7 +231,7 @@ namespace FlexibleYieldTables
             double vm = c[5] + c[6] / Math.Sqrt(fnv0);
             // Basal area from stem count and diameter in cm: n * pi * (d/200)^2 gives m2 per
             // hectare. For example, 5000 stems at 4 cm give about 6.28 m2.
-            double gvStart = fnv * bv * Math.Pow(vm / 200.0, 2);
+            double gvStart = fnv * pi * Math.Pow(vm / 200.0, 2);
             double fnnd = fnv;
             double fnd = 0;
             double vdTotal = 0;
@@ -347,7 +346,7 @@ namespace FlexibleYieldTables
                 else if (hti_id <= c[45])
                 {
                     dv = vm * Math.Pow((hti_id - 1.3) / 5.7, c[4]);
-                    gv = fnv * bv * Math.Pow(dv / 200.0, 2);
+                    gv = fnv * pi * Math.Pow(dv / 200.0, 2);
                     gnd = gv;
                     dnd = dv;
                     p = 0;
@@ -383,7 +382,7 @@ namespace FlexibleYieldTables
                 {
                     gv = gvStart + p;
                     gnd = gv;
-                    dv = 200 * Math.Sqrt(gv / fnv / bv);
+                    dv = 200 * Math.Sqrt(gv / fnv / pi);
                     dnd = dv;
                     gx = 0;
                     dd = 0;
@@ -423,7 +422,7 @@ namespace FlexibleYieldTables
                 {
                     gv = gnd + p;
                     gnd = gv;
-                    dv = 200 * Math.Sqrt(gv / fnv / bv);
+                    dv = 200 * Math.Sqrt(gv / fnv / pi);
                     b = 3 * tgrnew + 10;
                     if (b <= z) { e = 1; }
                     else { e = 1 - c[8] * Math.Sqrt(b - z); }
@@ -473,12 +472,12 @@ namespace FlexibleYieldTables
                             if (tgrnew >= 7) { dnd = dv * (c[23] * hga / hti + 1 - c[23]); }
                             if (dnd <= dv) { dnd = dv; }
                             fnd = fnv - fnnd;
-                            gnd = fnnd * bv * Math.Pow(dnd / 200.0, 2);
+                            gnd = fnnd * pi * Math.Pow(dnd / 200.0, 2);
                             gx = gv - gnd;
                             // The diameter of removed trees is only computed when both the removed
                             // basal area and the removed stem count are positive; otherwise dd
                             // keeps its value.
-                            if (gx > 0 && fnd > 0) { dd = 200 * Math.Sqrt(gx / fnd / bv); }
+                            if (gx > 0 && fnd > 0) { dd = 200 * Math.Sqrt(gx / fnd / pi); }
                         }
                     }
                     hnd = (c[32] + c[33] * x_i) * Math.Pow(hti_id, (c[34] - c[35] * hti_id));
@@ -576,10 +575,9 @@ namespace FlexibleYieldTables
 
             for (int year = 1; year <= nt + 1; year++)
             {
-                int ii = year / 1;
                 for (var j = 1; j <= 26; j++)
                 {
-                    yv[ii, j] = yva[year, j];
+                    yv[year, j] = yva[year, j];
                 }
             }
 

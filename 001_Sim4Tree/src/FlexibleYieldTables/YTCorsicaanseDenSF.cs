@@ -25,7 +25,6 @@ namespace FlexibleYieldTables
             // Site index per class 1 to 7. Entries 0 and 8 are placeholders, so nb must be 1 to 7.
             double[] B = { 0, 44.224, 40.204, 35.959, 31.460, 26.672, 21.549, 16.035, 0 };
 
-            double d5 = nt / 1;
             DataTable dt = new DataTable();
             dt.Clear();
             dt.Columns.Add("mms_id");
@@ -82,7 +81,7 @@ namespace FlexibleYieldTables
 
 
                     mmsID++;
-                    for (int i = 1; i <= d5; i++)
+                    for (int i = 1; i <= nt; i++)
                     {
                         double icpl = tab[i, 1];
                         double lim1 = tab[i, 2];
@@ -185,23 +184,23 @@ namespace FlexibleYieldTables
             // 19.
             double ndlimit = 3 * ktgrreal + 10;
 
-            double fnv = 3.141592653589;
-            double bartop = A[43];
+            double pi = 3.141592653589;
+            double fnv = A[43];
 
             // Grades 6 and up start from 60% of the planted stem number.
             if (ktgr >= 6)
             {
-                bartop = 0.6 * A[43];
+                fnv = 0.6 * A[43];
             }
 
-            double yj = bartop;
+            double yj = fnv;
 
             double aex = A[6] / Math.Sqrt(Math.Sqrt(h50)) + A[7] / Math.Sqrt(yj);
 
-            // This is the basal area of bartop stems at the diameter aex in cm, with pi*(d/200)^2
+            // This is the basal area of fnv stems at the diameter aex in cm, with pi*(d/200)^2
             // in m2.
-            double Gmax = bartop * fnv * Math.Pow((aex / 200), 2);
-            double bart = bartop;
+            double Gmax = fnv * pi * Math.Pow((aex / 200), 2);
+            double bart = fnv;
 
             //c THINNING FROM BELOW
             double ca = 0;
@@ -221,9 +220,9 @@ namespace FlexibleYieldTables
             double gb4 = 0;
             double avsna = 0;
 
-            // This is the triangular spacing in metres for bartop stems per hectare. For example,
+            // This is the triangular spacing in metres for fnv stems per hectare. For example,
             // 2500 stems gives 107.457/50, about 2.15 m.
-            double avsa = 107.457 / Math.Sqrt(bartop);
+            double avsa = 107.457 / Math.Sqrt(fnv);
             avsna = 107.457 / Math.Sqrt(bart);
 
             for (var K4 = 1; K4 <= 251; K4++)
@@ -262,7 +261,7 @@ namespace FlexibleYieldTables
             bs[KPL, 2] = htg7;
             bs[KPL, 3] = blx;
             bs[KPL, 5] = 10745.7 / (htg7 * Math.Sqrt(bart));
-            bs[KPL, 6] = bartop;
+            bs[KPL, 6] = fnv;
             bs[KPL, 9] = htg7 * A[45];
             bs[KPL, 15] = bart;
             bs[KPL, 18] = htg7 * A[45];
@@ -283,13 +282,13 @@ namespace FlexibleYieldTables
                 // in DunningFG. Both update the spacing and the grade carried into the next year.
                 if (ktgr <= 6)
                 {
-                    wachtOpIt = Dunning(A, KPL10, jtho, ndlimit, spna, tgrnew, tgrold, ht, bartop);
+                    wachtOpIt = Dunning(A, KPL10, jtho, ndlimit, spna, tgrnew, tgrold, ht, fnv);
                     spna = wachtOpIt.Item1;
                     tgrnew = wachtOpIt.Item2;
                 }
                 if (ktgr == 7)
                 {
-                    wachtOpIt = DunningFG(KPL10, jtho, spna, tgrnew, tgrold, ht, bartop);
+                    wachtOpIt = DunningFG(KPL10, jtho, spna, tgrnew, tgrold, ht, fnv);
                     spna = wachtOpIt.Item1;
                     tgrnew = wachtOpIt.Item2;
                 }
@@ -299,23 +298,23 @@ namespace FlexibleYieldTables
                 double hgg = hgg1;
                 double hggx = hgg1 + 1;
 
-                bartop = bart;
+                fnv = bart;
 
                 ic2 = ic;
-                if (bartop <= 100)
+                if (fnv <= 100)
                 {
                     blx = htg;
                 }
-                else if (bartop <= 250)
+                else if (fnv <= 250)
                 {
-                    blx = (htg - A[23] * Math.Pow(htg, A[24])) * (bartop - 100) / 150 +  htg * (250 - bartop) / 150;
+                    blx = (htg - A[23] * Math.Pow(htg, A[24])) * (fnv - 100) / 150 +  htg * (250 - fnv) / 150;
                 }
                 else
                 {
                     blx = htg - A[23] * Math.Pow(htg, A[24]);
                 }
 
-                // This unconditional line overwrites the blx chosen by the bartop branches above,
+                // This unconditional line overwrites the blx chosen by the fnv branches above,
                 // so those branches have no effect on the result.
                 blx = htg - A[23] * Math.Pow(htg, A[24]);
                 tbg = blx / htg;
@@ -337,7 +336,7 @@ namespace FlexibleYieldTables
                     bs[KPL10, 2] = htg;
                     bs[KPL10, 3] = blx;
                     bs[KPL10, 5] = 10745.7/(htg * Math.Sqrt(bart));
-                    bs[KPL10, 6] = bartop;
+                    bs[KPL10, 6] = fnv;
                     bs[KPL10, 9] = htg * A[45];
 
                     bs[KPL10, 15] = bart;
@@ -352,7 +351,7 @@ namespace FlexibleYieldTables
                     gb6 = aex * Math.Pow((htg - 1.3) / 5.7, A[4]);
                     ic2 = Gmax * Math.Pow(Math.Exp(-A[4] * Math.Exp(-A[5] * (htg - 1.3))) /
                                           Math.Exp(-A[4] * Math.Exp(-A[5] * 5.7)), 2);
-                    gb6 = 200 * Math.Sqrt(ic2 / bartop / fnv);
+                    gb6 = 200 * Math.Sqrt(ic2 / fnv / pi);
 
                     ic = ic2;
                     sbg = gb6;
@@ -377,17 +376,17 @@ namespace FlexibleYieldTables
 
                     if (jtho == 1)
                     {
-                        ca = bartop - bart;
+                        ca = fnv - bart;
                         // dbg is 0 in this phase unless it was set earlier, so the removed basal
                         // area is normally 0 here.
-                        cja = ca * fnv * Math.Pow(dbg / 200, 2);
+                        cja = ca * pi * Math.Pow(dbg / 200, 2);
                         ic = ic2 - cja;
                         if (ic <= 0)
                         {
                             ic = ic2;
                         }
 
-                        sbg = 200 * Math.Sqrt(ic / bart / fnv);
+                        sbg = 200 * Math.Sqrt(ic / bart / pi);
                     }
 
                     cb6 = (A[31] + A[32] * hgg1) * Math.Pow(htg, A[33] - A[34] * htg);
@@ -402,7 +401,7 @@ namespace FlexibleYieldTables
                         cx = A[35] * cb6;
                     }
                     if (ca < 0.001) { cx = cb6; }
-                    gbq = bartop * Math.Exp(A[38]) * Math.Pow(gb6, A[36]) * Math.Pow(cx, A[37]) / 1000;
+                    gbq = fnv * Math.Exp(A[38]) * Math.Pow(gb6, A[36]) * Math.Pow(cx, A[37]) / 1000;
                     stbg = bart * Math.Exp(A[38]) * Math.Pow(sbg, A[36]) * Math.Pow(cb6, A[37]) / 1000;
                     gb4 = gbq - stbg;
 
@@ -424,11 +423,11 @@ namespace FlexibleYieldTables
                     // starting stand.
                     ic2 = Gmax + x6;
                     ic = ic2;
-                    gb6 = 200 * Math.Sqrt(ic2 / bartop / fnv);
+                    gb6 = 200 * Math.Sqrt(ic2 / fnv / pi);
                     sbg = gb6;
                     cja = 0;
                     dbg = 0;
-                    bart = bartop;
+                    bart = fnv;
                     avsna = 107.457 / Math.Sqrt(bart);
                     ca = 0;
                     b = 3 * tgrnew + 10;
@@ -450,15 +449,15 @@ namespace FlexibleYieldTables
 
                     if (jtho == 1)
                     {
-                        ca = bartop - bart;
-                        cja = ca * fnv * Math.Pow(dbg / 200, 2);
+                        ca = fnv - bart;
+                        cja = ca * pi * Math.Pow(dbg / 200, 2);
                         ic = ic2 - cja;
                         if (ic <= 0)
                         {
                             ic = ic2;
                         }
 
-                        sbg = 200 * Math.Sqrt(ic / bart / fnv);
+                        sbg = 200 * Math.Sqrt(ic / bart / pi);
                     }
                     cb6 = (A[31] + A[32] * hgg1) * Math.Pow(htg, A[33] - A[34] * htg);
                     x7 = A[45] * htg;
@@ -472,7 +471,7 @@ namespace FlexibleYieldTables
                         cx = A[35] * cb6;
                     }
                     if (ca < 0.001) { cx = cb6; }
-                    gbq = bartop * Math.Exp(A[38]) * Math.Pow(gb6, A[36]) *
+                    gbq = fnv * Math.Exp(A[38]) * Math.Pow(gb6, A[36]) *
                                  Math.Pow(cx, A[37]) / 1000;
                     stbg = bart * Math.Exp(A[38]) * Math.Pow(sbg, A[36]) *
                            Math.Pow(cb6, A[37]) / 1000;
@@ -494,7 +493,7 @@ namespace FlexibleYieldTables
                     ic2 = ic + x6;
                     ic = ic2;
 
-                    gb6 = 200 * Math.Sqrt(ic2 / bartop / fnv);
+                    gb6 = 200 * Math.Sqrt(ic2 / fnv / pi);
 
                     b = 3 * tgrnew + 10;
                     if (b <= x34)
@@ -513,8 +512,8 @@ namespace FlexibleYieldTables
 
 
                     x6 = icpl * e * l;
-                    avsa = 107.457 / Math.Sqrt(bartop);
-                    bart = bartop;
+                    avsa = 107.457 / Math.Sqrt(fnv);
+                    bart = fnv;
                     ca = 0;
                     cja = 0;
                     sbg = gb6;
@@ -538,13 +537,13 @@ namespace FlexibleYieldTables
                         // squared, about 462.
                         bart = Math.Pow(107.457 / avsna, 2);
 
-                        double gmaxThin = 0.90 * bartop;
+                        double gmaxThin = 0.90 * fnv;
 
                         // For ktgr 7 the thinning is skipped when it would leave more than 90% of
                         // the stems.
                         if (bart > gmaxThin && ktgr == 7)
                         {
-                            bart = bartop;
+                            bart = fnv;
                             ic = ic2;
                             sbg = gb6;
                             dbg = 0;
@@ -562,17 +561,17 @@ namespace FlexibleYieldTables
                             }
 
                             if (sbg <= gb6) { sbg = gb6; }
-                            ca = bartop - bart;
+                            ca = fnv - bart;
 
                             // The remaining basal area is computed from the stems left and their
                             // mean diameter. The removed part cja is the difference, and its
                             // diameter is set only when both the removed area and the removed
                             // stems are positive, to avoid dividing by zero.
-                            ic = bart * fnv * Math.Pow(sbg / 200, 2);
+                            ic = bart * pi * Math.Pow(sbg / 200, 2);
 
                             cja = ic2 - ic;
                             // When no stems or no area are removed, dbg keeps its last value.
-                            if (cja > 0 && ca > 0) { dbg = 200 * Math.Sqrt(cja / ca / fnv); }
+                            if (cja > 0 && ca > 0) { dbg = 200 * Math.Sqrt(cja / ca / pi); }
                         }
                     }
                     //c        END OF THINNING FROM BELOW, WITH LARGE REDISTRIBUTION OF STEMS
@@ -645,7 +644,7 @@ namespace FlexibleYieldTables
                 bs[KPL10, 3] = blx;
                 bs[KPL10, 4] = hgx;
                 bs[KPL10, 5] = fnd1;
-                bs[KPL10, 6] = bartop;
+                bs[KPL10, 6] = fnv;
                 bs[KPL10, 7] = ic2;
                 bs[KPL10, 8] = gb6;
                 bs[KPL10, 9] = cx;
@@ -688,10 +687,9 @@ namespace FlexibleYieldTables
 
             for (var kpls = 1; kpls <= (nt + 1); kpls++)
             {
-                int kpls2 = kpls / 1;
                 for (var ikolg = 1; ikolg <= 26; ikolg++)
                 {
-                    ormtab[kpls2, ikolg] = bs[kpls, ikolg];
+                    ormtab[kpls, ikolg] = bs[kpls, ikolg];
                 }
             }
 

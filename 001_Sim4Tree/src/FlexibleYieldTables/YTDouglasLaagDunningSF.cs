@@ -23,7 +23,6 @@ namespace FlexibleYieldTables
             {
                 nt = 100;
             }
-            double ngrens = nt / 1;
 
             System.Data.DataTable expParams = new DataTable();
             expParams.Clear();
@@ -80,7 +79,7 @@ namespace FlexibleYieldTables
 
                     // Reads rows 1 to nt of the table Perk returns. The thinning list must
                     // therefore have an entry at every index up to nt.
-                    for (int isamp = 1; isamp <= ngrens; isamp++)
+                    for (int isamp = 1; isamp <= nt; isamp++)
                     {
                         double cage = m[isamp, 1];
                         double htop = m[isamp, 2];
@@ -208,7 +207,7 @@ namespace FlexibleYieldTables
             // Initial spacing from the spacing class. For example, ktgr = 3 gives 19. Dunning maps
             // a spacing back to a class with (spacing - 10) / 3.
             double sper1 = 3 * dikte + 10;
-            double pibar = 3.141592653589;
+            double pi = 3.141592653589;
             double ofv = c[45]; // initieel aantal stammen per ha
             if (ktgr == 6)
             {
@@ -234,7 +233,7 @@ namespace FlexibleYieldTables
             double gv1 = c[13] * (1 + c[14] * RDI);
             // Basal area in m²/ha from stems per ha and a diameter in cm: N·π·(d/200)². For
             // example, 1000 stems at 20 cm give about 31.4.
-            double basv1 = ofv * pibar * Math.Pow((gv1 / 200), 2);
+            double basv1 = ofv * pi * Math.Pow((gv1 / 200), 2);
             double icg = 0;
             double icv = 0;
             double gvfv = 0;
@@ -365,7 +364,7 @@ namespace FlexibleYieldTables
                         // Diameter curve normalised so that it equals gv1 at 7 m height (1.3 +
                         // 5.7).
                         icg = gv1 * Math.Exp(-c[11] * Math.Exp(-c[12] * (hx - 1.3))) / Math.Exp(-c[11] * Math.Exp(-c[12] * 5.7));
-                        gvfv = ofv * pibar * Math.Pow(icg / 200, 2);
+                        gvfv = ofv * pi * Math.Pow(icg / 200, 2);
                         basv = gvfv;
                         icv = icg;
                         // Spacing classes above tgrs scale basal area growth down by kp.
@@ -412,7 +411,7 @@ namespace FlexibleYieldTables
                             gvfv = basv1 + tg1;
                         }
                         basv = gvfv;
-                        icg = 200 * Math.Sqrt(gvfv / ofv / pibar);
+                        icg = 200 * Math.Sqrt(gvfv / ofv / pi);
                         icv = icg;
                         if (hx > c[50])
                         {
@@ -452,7 +451,7 @@ namespace FlexibleYieldTables
                             cm = icg;
                         }
                         cd = ofv - fnv;
-                        cs = cd * pibar * Math.Pow(cm / 200, 2);
+                        cs = cd * pi * Math.Pow(cm / 200, 2);
                         basv = gvfv - cs;
                         // If the removal would leave no basal area, the stand keeps its full basal
                         // area.
@@ -460,7 +459,7 @@ namespace FlexibleYieldTables
                         {
                             basv = gvfv;
                         }
-                        icv = 200 * Math.Sqrt(basv / fnv / pibar);
+                        icv = 200 * Math.Sqrt(basv / fnv / pi);
                         x = Math.Log10(fnv1);
                         // Below 4 m height, the removed diameter is computed as if the height were
                         // 4 m.
@@ -478,13 +477,13 @@ namespace FlexibleYieldTables
                             cm = icg;
                         }
                         cd = ofv - fnv;
-                        cs = cd * pibar * Math.Pow(cm / 200, 2);
+                        cs = cd * pi * Math.Pow(cm / 200, 2);
                         basv = gvfv - cs;
                         if (basv <= 0)
                         {
                             basv = gvfv;
                         }
-                        icv = 200 * Math.Sqrt(basv / fnv / pibar);
+                        icv = 200 * Math.Sqrt(basv / fnv / pi);
                         //*consideration of cluster planting
                         if (icv > RD && hx >= c[50])
                         {
@@ -532,7 +531,7 @@ namespace FlexibleYieldTables
                         gvfv = basv1 + tg1;
                     }
                     basv = gvfv;
-                    icg = 200 * Math.Sqrt(gvfv / ofv / pibar);
+                    icg = 200 * Math.Sqrt(gvfv / ofv / pi);
                     if (tgr_t <= tgrs)
                     {
                         kp = 1;
@@ -581,13 +580,13 @@ namespace FlexibleYieldTables
                             c215 = c[20] + c[21] * h70 + c[22] * Math.Sqrt(tgr_t) + c[23] * hxn;
                             icv = icg * (c215 * sper2 / sperv + 1 - c215);
                             cd = ofv - fnv;
-                            basv = fnv * pibar * Math.Pow(icv / 200, 2);
+                            basv = fnv * pi * Math.Pow(icv / 200, 2);
                             cs = gvfv - basv;
                             // Mean removed diameter is derived only when both the removed basal
                             // area and the removed stems are positive.
                             if (cs > 0 && cd > 0)
                             {
-                                cm = 200 * Math.Sqrt(cs / cd / pibar);
+                                cm = 200 * Math.Sqrt(cs / cd / pi);
                             }
                         }
                     }
@@ -676,11 +675,10 @@ namespace FlexibleYieldTables
 
             for (int i = 1; i <= nt; i++)
             {
-                int igen = i / 1;
                 // Only columns 1 to 26 are copied into genv.
                 for (int j = 1; j <= 26; j++)
                 {
-                    genv[igen, j] = t[i, j];
+                    genv[i, j] = t[i, j];
                 }
             }
 

@@ -169,7 +169,7 @@ namespace FlexibleYieldTables
             // Inverse of the tgr update in Dunning, tgrnew = (spern - 10) / 3. For ktgr 3 this
             // gives 19.
             double xhm = 3.0 * ktgr1 + 10;
-            double d1 = 3.141592653589;
+            double pi = 3.141592653589;
             double bts = c[32];
             if (ktgr >= 6) { bts = 0.6 * c[32]; }
             double basfnv = bts;
@@ -179,7 +179,7 @@ namespace FlexibleYieldTables
             double gfnv = c[5] + c[6] * Math.Pow(7.0, 1.5) + c[7] * hfnv;
             // Basal area of N stems of mean diameter d cm: N * pi * (d/200)^2, with d/200 being
             // the radius in metres.
-            double devbas = bts * d1 * Math.Pow(gfnv / 200.0, 2);
+            double devbas = bts * pi * Math.Pow(gfnv / 200.0, 2);
             double basn = bts;
             double devregn = 0;
             double chmo = 0;
@@ -287,7 +287,7 @@ namespace FlexibleYieldTables
                     gss = devbas * Math.Pow(Math.Pow((hoitoh - 1.3) / 5.7, c[4]), 2);
                     // Mean diameter from basal area and stem number, the inverse of the formula at
                     // devbas.
-                    cskuollut = 200.0 * Math.Sqrt(gss / bts / d1);
+                    cskuollut = 200.0 * Math.Sqrt(gss / bts / pi);
                     gss1 = gss;
                     cs = cskuollut;
                     bap1 = 0;
@@ -310,7 +310,7 @@ namespace FlexibleYieldTables
                     if (test2 == 1.0)
                     {
                         devregn = bts - basn;
-                        deviso = devregn * d1 * Math.Pow(harvdbh / 200.0, 2);
+                        deviso = devregn * pi * Math.Pow(harvdbh / 200.0, 2);
                         gss1 = gss - deviso;
                         // Guards against a non-positive remaining basal area by keeping the
                         // pre-thinning value.
@@ -318,7 +318,7 @@ namespace FlexibleYieldTables
                         {
                             gss1 = gss;
                         }
-                        cs = 200 * Math.Sqrt(gss1 / basn / d1);
+                        cs = 200 * Math.Sqrt(gss1 / basn / pi);
                     }
                     // calculate htalaraja
                     col = (c[19] + c[20] * iage) * Math.Pow(hoitoh, c[21] - c[22] * hoitoh);
@@ -359,7 +359,7 @@ namespace FlexibleYieldTables
                     // bap1 is the growth computed in the previous year.
                     gss = devbas + bap1;
                     gss1 = gss;
-                    cskuollut = 200 * Math.Sqrt(gss / bts / d1);
+                    cskuollut = 200 * Math.Sqrt(gss / bts / pi);
                     cs = cskuollut;
                     deviso = 0;
                     harvdbh = 0;
@@ -384,13 +384,13 @@ namespace FlexibleYieldTables
                     if (test2 == 1.0)
                     {
                         devregn = bts - basn;
-                        deviso = devregn * d1 * Math.Pow(harvdbh / 200.0, 2);
+                        deviso = devregn * pi * Math.Pow(harvdbh / 200.0, 2);
                         gss1 = gss - deviso;
                         if (gss1 <= 0)
                         {
                             gss1 = gss;
                         }
-                        cs = 200 * Math.Sqrt(gss1 / basn / d1);
+                        cs = 200 * Math.Sqrt(gss1 / basn / pi);
                     }
                     // calculate htalaraja
                     col = (c[19] + c[20] * iage) * Math.Pow(hoitoh, c[21] - c[22] * hoitoh);
@@ -428,7 +428,7 @@ namespace FlexibleYieldTables
                     // previous year, so this year's bap1 is applied next year.
                     gss = gss1 + bap1;
                     gss1 = gss;
-                    cskuollut = 200 * Math.Sqrt(gss / bts / d1);
+                    cskuollut = 200 * Math.Sqrt(gss / bts / pi);
                     hx = 3.0 * tgr + 10;
                     if (hx <= h100)
                     {
@@ -494,13 +494,13 @@ namespace FlexibleYieldTables
                             // Number of removed stems
                             devregn = bts - basn;
                             // Basal area after thinning
-                            gss1 = basn * d1 * Math.Pow(cs / 200.0, 2);
+                            gss1 = basn * pi * Math.Pow(cs / 200.0, 2);
                             // Basal area of removed wood
                             deviso = gss - gss1;
                             // Diameter of removed trees
                             if (deviso > 0 && devregn > 0)
                             {
-                                harvdbh = 200 * Math.Sqrt(deviso / devregn / d1);
+                                harvdbh = 200 * Math.Sqrt(deviso / devregn / pi);
                             }
                         }
                     }

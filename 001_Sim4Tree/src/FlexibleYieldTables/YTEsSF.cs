@@ -25,7 +25,6 @@ namespace FlexibleYieldTables
             double[] h50N = new double[]{0.0, 27.0, 24.0, 21.0, 18.0, 15.0, 0.0,
                     0.0, 0.0};
 
-            double Nperk = nt / 1;
             System.Data.DataTable econdis = new System.Data.DataTable();
             econdis.Clear();
             econdis.Columns.Add("mms_id");
@@ -80,7 +79,7 @@ namespace FlexibleYieldTables
 
                     // Rows come from sYT rows 1..nt. Columns 1..27 map in order onto the columns
                     // after ktgr, and each value is rounded to the precision shown.
-                    for (int iage = 1; iage <= Nperk; iage++)
+                    for (int iage = 1; iage <= nt; iage++)
                     {
                         double v1 = sYT[iage, 1];
                         double v2 = sYT[iage, 2];
@@ -567,10 +566,9 @@ namespace FlexibleYieldTables
 
             for (int itd = 1; itd <= nt; itd++)
             {
-                int itd1 = itd / 1;
                 for (int jtd = 1; jtd <= 27; jtd++)
                 {
-                    dunningformulae[itd1, jtd] = sYT[itd, jtd];
+                    dunningformulae[itd, jtd] = sYT[itd, jtd];
                 }
             }
 

@@ -45,7 +45,6 @@ namespace FlexibleYieldTables
 
             var indexsp1 = new double[] { 0.0, 25.4, 22.6, 19.8, 17.0, 14.2, 0.0, 0.0, 0.0 };
 
-            var nts1 = nt / 1;
 
             System.Data.DataTable bigtable = new System.Data.DataTable();
             bigtable.Clear();
@@ -97,7 +96,7 @@ namespace FlexibleYieldTables
                     double bonk30 = TpPerk.Item1;
                     double[,] y = TpPerk.Item2;
                     iage = iage + 1;
-                    for (int i = 1; i <= nts1; i++)
+                    for (int i = 1; i <= nt; i++)
                     {
 
                         double icage = y[i, 1];
@@ -558,10 +557,9 @@ namespace FlexibleYieldTables
 
             for (int L = 1; L <= nt; L++)
             {
-                var ma = L / 1;
                 for (int col = 1; col <= 27; col++)
                 {
-                    ii[ma, col] = t[L, col];
+                    ii[L, col] = t[L, col];
                 }
             }
             return new Tuple<double, double[,]>

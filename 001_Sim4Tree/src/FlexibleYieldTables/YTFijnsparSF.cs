@@ -19,7 +19,6 @@ namespace FlexibleYieldTables
             double[] par = { 0, 1.7858753, 2181.7777369, 29.2173181, 3.845471, 0.148559, 7.2516678, 120.4952596, 40.4054428, 0.0936135, 14.2873893, 0.3884765, 0.0536575, 10.9979202, 0.425425, 0.0742458, 5.1279158, 1.5644403, 0.0616198, 0.0, 0.6709309, 0.0, -0.1894587, 0.0, 0.0068872, 0.9934647, 6.1163245, 0.3880067, 60, 1.722515, 0.0520899, 1.3493317, 0.702044, 0.0005015, 1.1073394, 0.0012134, 0.9931394, 1.75055, 1.10897, -2.8610957, 0.7419436, 1.0031808, 0.8407194, 0, 5000, 7, 0.8 };
             // Entries 6..8 are zero. A zero height at age 50 divides by zero in Htopt.
             double[] hOffset = { 0, 24.2, 21.2, 18.2, 15.2, 12.2, 0, 0, 0 };
-            double ind = nt / 1;
             int m; 
             int k; 
             int n; 
@@ -79,7 +78,7 @@ namespace FlexibleYieldTables
 
                     BonitA = BonitA + 1;
                     // r rows 1..nt hold years 1..nt. Row k is the stand at age k.
-                    for (k = 1; k <= ind; k++)
+                    for (k = 1; k <= nt; k++)
                     {
                         double iage = r[k, 1], htop = r[k, 2], hdom = r[k, 3], ddom = r[k, 4], spn = r[k, 5], fnv = r[k, 6], gv = r[k, 7], dv = r[k, 8], hgv = r[k, 9],
                         vv = r[k, 10], fnd = r[k, 11], gx = r[k, 12], dd = r[k, 13], vd = r[k, 14], fnnd = r[k, 15], gnd = r[k, 16], dnd = r[k, 17], hnd = r[k, 18], vnd = r[k, 19],
@@ -162,7 +161,7 @@ namespace FlexibleYieldTables
             // spacing of 19.
             double bf = 3 * bd + 10;
 
-            double bg = 3.141592653589;
+            double pi = 3.141592653589;
             double bi = c[44];
             if (ktgr >= 6)
                 bi = .6 * c[44];
@@ -172,7 +171,7 @@ namespace FlexibleYieldTables
             double bk = c[6] + c[7] / Math.Sqrt(bj);
             // Basal area in m2/ha from N stems and a diameter in cm: N * pi * (d/200)^2. For
             // example, 1000 stems of 20 cm give 1000 * 3.1416 * 0.01 = 31.4 m2.
-            double bl = (bi * bg * Math.Pow(bk / 200, 2));
+            double bl = (bi * pi * Math.Pow(bk / 200, 2));
 
             double ca = bi;
 
@@ -285,7 +284,7 @@ namespace FlexibleYieldTables
                 else if (cw <= c[45])
                 {
                     cf = bk * Math.Exp(-c[4] * Math.Exp(-c[5] * (cw - 1.3))) / Math.Exp(-c[4] * Math.Exp(-c[5] * (5.7)));
-                    ci = bi * bg * Math.Pow(cf / 200, 2);
+                    ci = bi * pi * Math.Pow(cf / 200, 2);
                     cj = ci;
                     cg = cf;
                     f = 0;
@@ -339,7 +338,7 @@ namespace FlexibleYieldTables
                     cj = ci;
                     // Inverts the basal-area formula to get quadratic mean diameter back from
                     // basal area and stems.
-                    cf = 200 * Math.Sqrt(ci / bi / bg);
+                    cf = 200 * Math.Sqrt(ci / bi / pi);
                     cg = cf;
                     ck = 0;
                     ch = 0;
@@ -390,7 +389,7 @@ namespace FlexibleYieldTables
                 {
                     ci = cj + f;
                     cj = ci;
-                    cf = 200 * Math.Sqrt(ci / bi / bg);
+                    cf = 200 * Math.Sqrt(ci / bi / pi);
                     b = 3 * ct + 10;
                     if (b <= ba1)
                         e = 1; 
@@ -448,11 +447,11 @@ namespace FlexibleYieldTables
 
                             // Removed basal area ck is before-minus-after. Its mean diameter ch is
                             // only computed when stems and basal area are actually removed.
-                            cj = ca * bg * Math.Pow(cg / 200, 2);
+                            cj = ca * pi * Math.Pow(cg / 200, 2);
                             ck = ci - cj;
                             if (ck > 0 && cb > 0)
                             {
-                                ch = 200 * Math.Sqrt(ck / cb / bg);
+                                ch = 200 * Math.Sqrt(ck / cb / pi);
                             }
                         }
                     }
@@ -553,10 +552,9 @@ namespace FlexibleYieldTables
             }
             for (int ea = 1; ea <= nt; ea++)
             {
-                int eb = ea / 1;
                 for (int ec = 1; ec <= 27; ec++)
                 {
-                    r[eb, ec] = o[ea, ec];
+                    r[ea, ec] = o[ea, ec];
                 }
             }
             return new Tuple<double, double[,]>(cc, r);

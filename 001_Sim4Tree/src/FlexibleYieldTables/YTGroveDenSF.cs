@@ -14,7 +14,6 @@ namespace FlexibleYieldTables
             double[] tb = new double[] { 0.0D, 23.8D, 20.8D, 17.8D, 14.8D, 11.8D, 0.0D, 0.0D, 0.0D };
             int ktgr;
             // nt is the number of yearly rows returned; the loops below read rows 1..nt.
-            double ttot = nt / 1.0D;
             DataTable table = new DataTable();
             table.Clear();
             table.Columns.Add("mms_id");
@@ -70,7 +69,7 @@ namespace FlexibleYieldTables
                     double[,] s = b.Item2;
                     // cnf is incremented but never read here.
                     cnf++;
-                    for (int jj = 1; jj <= ttot; jj++)
+                    for (int jj = 1; jj <= nt; jj++)
                     {
                         double iage = s[jj, 1];
                         double htop = s[jj, 2];
@@ -171,7 +170,7 @@ namespace FlexibleYieldTables
             // The spacing percentage for a grade: grade 3 gives 3*3+10 = 19; Dunning inverts this
             // as (spern-10)/3.
             double M3 = 3.0 * VA3 + 10.0;
-            double cpi = 3.141592653589; 
+            double pi = 3.141592653589; 
             double bfd = c[44];
             // Grades 6 and above start with 60% of the initial stem number.
             if (ktgr >= 6)
@@ -182,7 +181,7 @@ namespace FlexibleYieldTables
             double b0 = c[5] + c[6] / Math.Sqrt(bfd1);
             // Basal area per hectare from stem number and a diameter in cm: N*pi*(d/200)^2 gives
             // m2.
-            double bgx1 = bfd * cpi * Math.Pow((b0 / 200.0), 2.0);
+            double bgx1 = bfd * pi * Math.Pow((b0 / 200.0), 2.0);
             double bgxt = bfd;
             double fnd = 0.0;
             double H70cur = 0.0;
@@ -264,7 +263,7 @@ namespace FlexibleYieldTables
                         dv = b0 * Math.Pow((ht1 - 1.3) / 5.7, c[4]);
                         // Below 7 m diameter grows with height from b0 at 5.7 m above breast
                         // height, so at exactly 7 m dv equals b0.
-                        gv = bfd * cpi * Math.Pow(dv / 200.0, 2.0);
+                        gv = bfd * pi * Math.Pow(dv / 200.0, 2.0);
                         gnd = gv;
                         dnd = dv;
                         // Increment in this phase is measured from the 7 m base, so the first year
@@ -276,7 +275,7 @@ namespace FlexibleYieldTables
                         // first year above 7 m
                         gv = bgx1 + bgInc;
                         gnd = gv;
-                        dv = 200.0 * Math.Sqrt(gv / bfd / cpi);
+                        dv = 200.0 * Math.Sqrt(gv / bfd / pi);
                         dnd = dv;
                         gx = 0.0;
                         dd = 0.0;
@@ -287,7 +286,7 @@ namespace FlexibleYieldTables
                     if (kpr == 1.0)
                     {
                         fnd = bfd - bgxt;
-                        gx = fnd * cpi * Math.Pow(dd / 200.0, 2.0);
+                        gx = fnd * pi * Math.Pow(dd / 200.0, 2.0);
                         gnd = gv - gx;
                         // Guards against a thinning removing all basal area; the stand is then
                         // left unthinned in basal area.
@@ -295,7 +294,7 @@ namespace FlexibleYieldTables
                         {
                             gnd = gv;
                         }
-                        dnd = 200.0 * Math.Sqrt(gnd / bgxt / cpi);
+                        dnd = 200.0 * Math.Sqrt(gnd / bgxt / pi);
                     }
                     hnd = (c[32] + c[33] * bbb) * Math.Pow(ht1, c[34] - c[35] * ht1);
                     double hmin = c[46] * ht1;
@@ -329,7 +328,7 @@ namespace FlexibleYieldTables
                 {
                     gv = gnd + bgInc;
                     gnd = gv;
-                    dv = 200.0 * Math.Sqrt(gv / bfd / cpi);
+                    dv = 200.0 * Math.Sqrt(gv / bfd / pi);
                     bgInc = Aanwas(c, tgr, ht1, ht2, ht1 - 1.3, t1 - t130, t0 - t130);
                     // 107.457/sqrt(N) is the triangular spacing in metres, e.g. 1000 stems gives
                     // about 3.40 m; divided by height it gives the relative spacing.
@@ -373,13 +372,13 @@ namespace FlexibleYieldTables
                         else
                         {
                             fnd = bfd - bgxt;
-                            gnd = bgxt * cpi * Math.Pow(dnd / 200.0, 2.0);
+                            gnd = bgxt * pi * Math.Pow(dnd / 200.0, 2.0);
                             gx = gv - gnd;
                             // Diameter of removed trees is set only when both basal area and stem
                             // number removed are positive; otherwise dd keeps 0.
                             if (gx > 0.0 && fnd > 0.0)
                             {
-                                dd = 200.0 * Math.Sqrt(gx / fnd / cpi);
+                                dd = 200.0 * Math.Sqrt(gx / fnd / pi);
                             }
                         }
                     }
@@ -471,10 +470,9 @@ namespace FlexibleYieldTables
 
             for (int jj = 1; jj < nt + 2; jj++)
             {
-                int jj2 = jj / 1;
                 for (int ik = 1; ik < 26 + 1; ik++)
                 {
-                    s[jj2, ik] = t[jj, ik];
+                    s[jj, ik] = t[jj, ik];
                 }
             }
             return new Tuple<double, double[,]>(H70cur, s);

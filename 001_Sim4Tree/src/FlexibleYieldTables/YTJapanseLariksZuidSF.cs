@@ -29,7 +29,6 @@ namespace FlexibleYieldTables
 			double rowid = 200.0;
 			double[] c = new double[54];
 			double[] b = new double[9];
-			double gt;
 			double[,] r;
 
 
@@ -97,8 +96,6 @@ namespace FlexibleYieldTables
 			b[8] = 0.0;
 
 
-			gt = nt / 1;
-
 			DataTable p = new DataTable();
 
 			p.Clear();
@@ -153,9 +150,9 @@ namespace FlexibleYieldTables
 
 
 					rowid = rowid + 1;
-					// gt equals nt, so every simulated year is visited but only years flagged in
-					// the thinning list produce a row.
-					for (id = 1; id <= gt; id++)
+					// Every simulated year is visited but only years flagged in the thinning list
+					// produce a row.
+					for (id = 1; id <= nt; id++)
 					{
 						i = r[id, 1];
 						NDH = r[id, 2];
@@ -674,13 +671,11 @@ namespace FlexibleYieldTables
 			}
 			for (int id = 1; id <= nt; id++)
 			{
-				int rij = id / 1;
 				// Columns 1 to 27 are copied, so column 27 (NDH) reaches r and Hoofd reads it from
 				// r[id, 27].
 				for (int mnu = 1; mnu <= 27; mnu++)
 				{
-					int kol = mnu / 1;
-					r[rij, kol] = s[id, mnu];
+					r[id, mnu] = s[id, mnu];
 				}
 			}
 			//                                                                   De waardes in array R lezen voor afvoer naar array P

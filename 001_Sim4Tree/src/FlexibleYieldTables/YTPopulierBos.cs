@@ -166,13 +166,13 @@ namespace FlexibleYieldTables
             double[,] r = new double[254, 31];
             double s = 0, t = 0, x = 1;
             double y = c[14];
-            double z = 3.141592653589;
+            double pi = 3.141592653589;
             double @as = c[37];
             double bs = @as;
             double bt = c[6] + c[7] * Math.Sqrt(10000 / bs);
             // Basal area per hectare from stem number and diameter in cm: N * π * (d/200)^2, where
             // d/200 is the radius in metres.
-            double bu = @as * z * Math.Pow(bt / 200, 2);
+            double bu = @as * pi * Math.Pow(bt / 200, 2);
             double bv = @as;
             double bw = 0, bx = 0, by = 0, bz = 0, ca = 0, cb = 0, cc = 0, cd = 0, ce = 0, cf = 0, cg = 0, ch = 0, ci = 0, cj = 0, ck = 0, cl = 0;
             double cm = 100 / Math.Sqrt(@as);
@@ -241,7 +241,7 @@ namespace FlexibleYieldTables
                     // Young-stand diameter follows a Gompertz curve in height, scaled so that it
                     // equals bt when height reaches c[39].
                     ca = bt * Math.Exp(-c[9] * Math.Exp(-c[10] * (cq - 1.3))) / Math.Exp(-c[9] * Math.Exp(-c[10] * (c[39] - 1.3)));
-                    cd = @as * z * Math.Pow(ca / 200, 2);
+                    cd = @as * pi * Math.Pow(ca / 200, 2);
                     ce = cd;
                     cb = ca;
                     l = 0;
@@ -293,7 +293,7 @@ namespace FlexibleYieldTables
                     ce = cd;
                     // Quadratic mean diameter recovered from basal area: d = 200 * sqrt(G / N /
                     // π).
-                    ca = 200 * Math.Sqrt(cd / @as / z);
+                    ca = 200 * Math.Sqrt(cd / @as / pi);
                     cm = 100 / Math.Sqrt(@as);
                     m = 100 * cm / cq;
                     if (m <= y) {

@@ -18,7 +18,6 @@ namespace FlexibleYieldTables
         /// </summary>
         public static DataTable Hoofd(int nb, int nt, List<int> yearsBetweenThinningListAllYears)
         {
-            double l = 200;
             double[] c = { 0, 0.0792991, 1.474476, 0.1395504, 0.1473802, 3.3086647, 7.2415115, 0.9174946, 3.8168994, 3.1055377, 0.3523936, 3.8076667, 0.5217543, 0.0230233, 29.1239557, 0.8324239, 0.5537234, 0.4030508, 1.9824409, 2.6989237, 0.0370773, 29.2339698, 0.3617466, 0.7463977, 1.0175848, 0.3287095, 0, 0, 0, 405.9037125, 18.7182591, -8.613693, 13.4781667, 0.1094051, 1.788649, 1.10597, -3.0719171, 400, 400, 7, 0.860648, 1.0123272, 0.7400628, 0, 1.5327788, 0.8877815, 0.9876775, 1.0087018, 0.9215519, 0.189169, 0.2125694 };
             double[] e = { 0, 31.8, 28.4, 25, 21.6, 18.2, 0, 0, 0 };
             double l_ = 4;
@@ -64,8 +63,6 @@ namespace FlexibleYieldTables
                 {
 
                     double x = e[t];
-                    // One row per year; the / 1 has no effect.
-                    l = nt / 1;
 
                     double t1 = c[1], t2 = c[2], t3 = 2, t4 = 1.5;
                     double s1 = (x - t4) / Math.Pow(1 - Math.Exp(-t1 * (25 - t3)), t2);
@@ -76,7 +73,7 @@ namespace FlexibleYieldTables
                     // Passes t, the site class, as kbon, which Perk does not read.
                     var results = Perk(c, x, nt, b1, b2, b3, t, yearsBetweenThinningListAllYears);
                     double[,] b4  = results.Item2;
-                    for (int j = 1; j <= l; j++)
+                    for (int j = 1; j <= nt; j++)
                     {
                         double b4j1 = b4[j, 1]; double b4j2 = b4[j, 2]; double b4j3 = b4[j, 3]; double b4j4 = b4[j, 4]; double b4j5 = b4[j, 5]; double b4j6 = b4[j, 6]; double b4j7 = b4[j, 7]; double b4j8 = b4[j, 8]; double b4j9 = b4[j, 9]; double b4j10 = b4[j, 10];
                         double b4j11 = b4[j, 11]; double b4j12 = b4[j, 12]; double b4j13 = b4[j, 13]; double b4j14 = b4[j, 14]; double b4j15 = b4[j, 15]; double b4j16 = b4[j, 16]; double b4j17 = b4[j, 17]; double b4j18 = b4[j, 18]; double b4j19 = b4[j, 19];
@@ -137,11 +134,11 @@ namespace FlexibleYieldTables
             double[,] r = new double[1270, 31];
             double s = 0, t = 0, x = 1;
             double y = c[14];
-            double z = 3.141592653589;
+            double pi = 3.141592653589;
             double @as = c[37];
             double bs = @as;
             double bt = c[6] + c[7] * Math.Sqrt(10000 / bs);
-            double bu = @as * z * Math.Pow(bt / 200, 2);
+            double bu = @as * pi * Math.Pow(bt / 200, 2);
             double bv = @as;
             double bw = 0, bx = 0, by = 0, bz = 0, ca = 0, cb = 0, cc = 0, cd = 0, ce = 0, cf = 0, cg = 0, ch = 0, ci = 0, cj = 0, ck = 0, cl = 0;
             double cm = 100 / Math.Sqrt(@as);
@@ -218,7 +215,7 @@ namespace FlexibleYieldTables
                     // Young-stand diameter is a Gompertz function of height that equals bt when
                     // height reaches c[39].
                     ca = bt * Math.Exp(-c[9] * Math.Exp(-c[10] * (cq - 1.3))) / Math.Exp(-c[9] * Math.Exp(-c[10] * (c[39] - 1.3)));
-                    cd = @as * z * Math.Pow(ca / 200, 2);
+                    cd = @as * pi * Math.Pow(ca / 200, 2);
                     ce = cd;
                     cb = ca;
                     l = 0;
@@ -271,7 +268,7 @@ namespace FlexibleYieldTables
                         t = 0;
                     }
                     ce = cd;
-                    ca = 200 * Math.Sqrt(cd / @as / z);
+                    ca = 200 * Math.Sqrt(cd / @as / pi);
                     cm = 100 / Math.Sqrt(@as);
                     m = 100 * cm / cq;
                     if (m <= y)
@@ -377,10 +374,9 @@ namespace FlexibleYieldTables
             //naar een 1 jrswaarde
             for (int de = 1; de <= nt; de ++)
             {
-                int df = de / 1;
                 for (int dg = 1; dg <= 27; dg++)
                 {
-                    p[df, dg] = r[de, dg];
+                    p[de, dg] = r[de, dg];
                 }
             }
             return new Tuple<double, double[,]>(bx, p);

@@ -494,10 +494,9 @@ namespace FlexibleYieldTables
             for (int int22 = 1; int22 <= nt; int22++)
             {
                 //stoor in eenjaar klasse
-                int int22a = int22 / 1;
                 for (int int22b = 1; int22b <= 27; int22b++)
                 {
-                    v[int22a, int22b] = w[int22, int22b];
+                    v[int22, int22b] = w[int22, int22b];
                 }
             }
             return new Tuple<double, double[,], double>(int9a, v, spm);

@@ -227,7 +227,7 @@ namespace FlexibleYieldTables
             double bs = ktgr;
             // Base thinning percentage passed to Dunning as sper. For ktgr = 3 it is 19.
             double bt = 3 * bs + 10.0;
-            double kppi = 3.141592653589;
+            double pi = 3.141592653589;
 
             // Initial stem number.
             double gbsinv = ParmSchat[45];
@@ -239,7 +239,7 @@ namespace FlexibleYieldTables
             double hgem = ParmSchat[6] + ParmSchat[7] * (Math.Sqrt(10000.0 / gbsoor) - 1.0);
             // Basal area in m²/ha from N stems of diameter d cm: pi * (d / 200)^2 is the area of
             // one stem in m².
-            double dgem = gbsoor * kppi * Math.Pow(hgem / 200.0, 2.0);
+            double dgem = gbsoor * pi * Math.Pow(hgem / 200.0, 2.0);
             double gbsonder = gbsoor;
 
             double hbo = 0.0;
@@ -368,7 +368,7 @@ namespace FlexibleYieldTables
                     // Diameter scales from the initial hgem with height above 1.3 m. At 7 m height
                     // the ratio is (7 - 1.3) / 5.7 = 1, giving exactly hgem.
                     gemstemrel = hgem * Math.Pow((orhoogte1 - 1.3) / 5.7, ParmSchat[4]);
-                    gemstemhgem = gbsinv * kppi * Math.Pow(gemstemrel / 200.0, 2.0);
+                    gemstemhgem = gbsinv * pi * Math.Pow(gemstemrel / 200.0, 2.0);
                     gemstemrel2 = gemstemhgem;
                     gemk = gemstemrel;
                     gembo = 0.0;
@@ -443,7 +443,7 @@ namespace FlexibleYieldTables
                     }
 
                     gemstemrel2 = gemstemhgem;
-                    gemstemrel = 200.0 * Math.Sqrt(gemstemhgem / gbsinv / kppi);
+                    gemstemrel = 200.0 * Math.Sqrt(gemstemhgem / gbsinv / pi);
 
                     if (kpercDunning <= Dref)
                     {
@@ -502,12 +502,12 @@ namespace FlexibleYieldTables
                             // line 435 is computed only when both are positive, which avoids
                             // dividing by zero.
                             hbo = gbsinv - gbsonder;
-                            gemstemrel2 = gbsonder * kppi * Math.Pow(gemk / 200.0, 2.0);
+                            gemstemrel2 = gbsonder * pi * Math.Pow(gemk / 200.0, 2.0);
                             oorlrel = gemstemhgem - gemstemrel2;
 
                             if (oorlrel > 0.0 && hbo > 0.0)
                             {
-                                gemstemrel5 = 200.0 * Math.Sqrt(oorlrel / hbo / kppi);
+                                gemstemrel5 = 200.0 * Math.Sqrt(oorlrel / hbo / pi);
                             }
                         }
                     }

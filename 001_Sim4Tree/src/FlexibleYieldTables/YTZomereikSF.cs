@@ -25,8 +25,6 @@ namespace FlexibleYieldTables
 			double[] SpN = new double[] { 0, 25.2, 22.0, 18.8, 15.6, 12.4, 0, 0, 0 };
 
 
-                 double Gtn = nt / 1;
-
             //  generate empty datatable to be filled
             DataTable dt = new DataTable();
             dt.Clear();
@@ -80,7 +78,7 @@ namespace FlexibleYieldTables
                     b = b + 1;
                     // Rows are read from 1 to nt, so yearsBetweenThinningListAllYears needs at
                     // least nt + 1 entries; index 0 is never read.
-                    for (int i = 1; i <= Gtn; i++)
+                    for (int i = 1; i <= nt; i++)
                     {
                         double age = gektzomer[i, 1];
                         double htop = gektzomer[i, 2];
@@ -598,12 +596,10 @@ namespace FlexibleYieldTables
 
             for (int i3 = 1; i3 <= nt; i3++)
             {
-                int l = i3 / 1;
-
                 // Columns 1 to 27 are copied, including the deltaD that Hoofd reads from gekzomer.
                 for (int m = 1; m <= 27; m++)
                 {
-                    gekzomer[l, m] = Gek[i3, m];
+                    gekzomer[i3, m] = Gek[i3, m];
                 }
 
             }
