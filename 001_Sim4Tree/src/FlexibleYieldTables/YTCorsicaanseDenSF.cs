@@ -693,8 +693,7 @@ namespace FlexibleYieldTables
                 }
             }
 
-            double x62 = cx1;
-            return new Tuple<double, double[,]>(x62, ormtab);
+            return new Tuple<double, double[,]>(cx1, ormtab);
 
 
         }
