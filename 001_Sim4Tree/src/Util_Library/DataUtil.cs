@@ -19,7 +19,8 @@ namespace Util_Library
         private static readonly DataUtil instance = new DataUtil();
 
         NpgsqlConnection mConnection;
-        String connectionString;
+        // Read from Config at each use, so a changed setting reaches every statement.
+        String connectionString { get { return Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString; } }
 
         // If this is set to true, the method OpenConnection does nothing and CloseConnection closes the connection only when the object is set to false again
         // always set to false when you're done.
@@ -34,7 +35,6 @@ namespace Util_Library
         #region Constructors and destructors
         public DataUtil()
         {
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
         }
         #endregion
 
@@ -64,7 +64,6 @@ namespace Util_Library
         public DataTable ExecuteSimpleQuery(String table_name, String query)
         {
             StartTimer();
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             // The query is trimmed of one trailing line break and then given a closing semicolon
@@ -126,7 +125,6 @@ namespace Util_Library
             // logging or a message box, for callers that only need to know whether a query
             // succeeds.
             StartTimer();
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             query = Util.StringDeleteLastPart(query, Util.NL(1)); // e.g. eliminate an end of line in a string
@@ -189,7 +187,6 @@ namespace Util_Library
         public int ExecuteSimpleInsert(String insert_statement)
         {
             StartTimer();
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             insert_statement = Util.StringDeleteLastPart(insert_statement, Util.NL(1)); // e.g. eliminate an end of line in a string
@@ -233,7 +230,6 @@ namespace Util_Library
         public int ExecuteSimpleUpdate(String update_statement)
         {
             StartTimer();
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             update_statement = Util.StringDeleteLastPart(update_statement, Util.NL(1)); // e.g. eliminate an end of line in a string
@@ -319,7 +315,6 @@ namespace Util_Library
             NpgsqlTransaction l_transaction = null;
             try
             {
-                connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
                 OpenConnection(connectionString);
                 // The statement runs inside its own transaction. It is committed only after
                 // ExecuteNonQuery returns and rolled back on any exception, without showing a
@@ -356,7 +351,6 @@ namespace Util_Library
         public int ExecuteSimpleDelete(String delete_statement)
         {
             StartTimer();
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             delete_statement = Util.StringDeleteLastPart(delete_statement, Util.NL(1)); // e.g. eliminate an end of line in a string
@@ -397,7 +391,6 @@ namespace Util_Library
         {
 
             StartTimer();
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             if (LogFile.Instance != null) LogFile.Instance.Write(script, false);
@@ -527,7 +520,6 @@ namespace Util_Library
         public void TruncateTable(String tablename, bool restart_identity = false)
         {
             StartTimer();
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
             try
             {
@@ -559,7 +551,6 @@ namespace Util_Library
             // found remove_dupl method: http://wiki.postgresql.org/wiki/Deleting_duplicates
 
             StartTimer();
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
             OpenConnection(connectionString);
 
             int l_total = 0;
@@ -1610,9 +1601,8 @@ namespace Util_Library
         public int DataTableToDatabaseTable(DataTable datatable)
         {
             StartTimer();
-            // The connection string is reloaded from Config, and the shared connection is opened,
-            // but the inserts run on a separate connection made below.
-            connectionString = Sim4Tree.Classes.Config.Instance.Create_Database_ConnectionString;
+            // The shared connection is opened, but the inserts run on a separate connection made
+            // below.
             OpenConnection(connectionString);
 
             NpgsqlDataAdapter l_data = new NpgsqlDataAdapter();
