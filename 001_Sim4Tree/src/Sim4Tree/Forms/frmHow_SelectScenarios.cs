@@ -108,7 +108,7 @@ namespace Sim4Tree.Forms
       ZetWaitCursor();
       // MultiSelect is off, so only the current row's scenario is shown.
       int selectedIndex = Util.DataGridViewCurrentRow(uxScenarioDataGridView);
-      if (uxScenarioDataGridView.CurrentRow == null || selectedIndex < 0 || selectedIndex >= uxScenarioDataGridView.RowCount) {
+      if (selectedIndex < 0) {
         ZetDefaultCursor();
         return;
       }

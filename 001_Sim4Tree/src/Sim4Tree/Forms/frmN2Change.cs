@@ -500,12 +500,8 @@ namespace Sim4Tree.Forms
                     // Resets the pixel filter to the whole forest before rebuilding, because a
                     // deleted zone or stand can no longer be the filter.
                     uxPixelsToonAllesRadioButton.Checked = true;
-                    ConfigureUI();
                 }
-                else
-                {
-                    ConfigureUI();
-                }
+                ConfigureUI();
                 Application.DoEvents();
                 Cursor = Cursors.Default;
             }

@@ -334,13 +334,8 @@ namespace Sim4Tree.Forms
                     if (mTreeAge == -99) // niet gevonden
                     {
                         mTreeAge = DataSim4Tree.Instance.ModelSpeciesMaxRotationTime(Parameters.Model.Id, mSpeciesId);
-                        if (mTreeAge != -99)
-                        {
-                            DataSim4Tree.Instance.Output_hard_data_Update_Rotation_time_Per_Soil_suitability(mSpeciesId, 0, index, mOhdModelManagementScenario, mSssSoilSuitabilityId, 
-                                                                                                              mTreeAge, int.MinValue);
-                        }
                     }
-                    else
+                    if (mTreeAge != -99)
                     {
                         DataSim4Tree.Instance.Output_hard_data_Update_Rotation_time_Per_Soil_suitability(mSpeciesId, 0, index, mOhdModelManagementScenario, mSssSoilSuitabilityId, 
                                                                                                           mTreeAge, int.MinValue);
