@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -464,8 +465,11 @@ namespace Sim4Tree.Tests
                     Wizard.Click(stap5, "uxKostenJaarlijksToevoegenToolStripButton");
                     Wizard.Click(stap5, "uxBatenAndereToevoegenToolStripButton");
                     Assert.Equal("Wildschade|Paddenstoelen", jaarlijks.Rows[jaarlijks.RowCount - 1].Cells["cog_description_nl"].Value + "|" + andere.Rows[andere.RowCount - 1].Cells["beg_description_nl"].Value);
-                    // The configuration keeps every line of the four tables.
-                    Get<Button>(stap5, "BewaarKostenBatenButton").PerformClick();
+                    // The configuration keeps every line of the four tables, also under a comma culture (its amounts go into the SQL with a point).
+                    CultureInfo vorige = CultureInfo.CurrentCulture;
+                    CultureInfo.CurrentCulture = new CultureInfo("nl-BE");
+                    try { Get<Button>(stap5, "BewaarKostenBatenButton").PerformClick(); }
+                    finally { CultureInfo.CurrentCulture = vorige; }
                     Assert.Equal("Mijn kosten 16 4 20 5", Scalar("SELECT naam || ' ' || (SELECT count(*) FROM technischekostenperboomsoort) || ' ' || (SELECT count(*) FROM jaarlijksekosten) || ' ' || (SELECT count(*) FROM stamhoutperboomsoort) || ' ' || (SELECT count(*) FROM andereopbrengsten) FROM kostenbatenconfiguratie"));
                     jaarlijks.Rows[0].Cells["cog_cost_amount"].Value = 99m;
                     Get<Button>(stap5, "LaadKostenBatenButton").PerformClick();

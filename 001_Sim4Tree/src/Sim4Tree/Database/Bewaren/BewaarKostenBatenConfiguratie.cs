@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Util_Library;
 
@@ -48,9 +49,9 @@ namespace Sim4Tree.Database.Bewaren
             foreach (DataRow row in observableTable.Rows)
             {
                 //  boomsoortId, actief, omschrijving, beheer, bedrag, tijdstip, tijdstipparameter, kostebatenconfiguratieId
-                var sql = string.Format(
+                var sql = string.Format(CultureInfo.InvariantCulture,
                         "insert into technischekostenperboomsoort (boomsoortid, actief, omschrijving, beheer, bedrag, tijdstip, tijdstipparameter, kostenbatenconfiguratieid) values ({0}, {1}, '{2}', '{3}', {4}, '{5}', {6}, {7});",
-                        row[1], row[3], Escape(row[4]), Escape(row[5]), row[6], Escape(row[7]), row[8] is DBNull ? "null" : row[8].ToString(), id);
+                        row[1], row[3], Escape(row[4]), Escape(row[5]), row[6], Escape(row[7]), row[8] is DBNull ? "null" : Convert.ToString(row[8], CultureInfo.InvariantCulture), id);
                 DataUtil.Instance.ExecuteSimpleInsert(sql);
             }
         }
@@ -61,7 +62,7 @@ namespace Sim4Tree.Database.Bewaren
             foreach (DataRow row in observableTable.Rows)
             {
                 // actief, omschrijving,  bedrag, kostenbatenconfiguratieid
-                string query = string.Format(
+                string query = string.Format(CultureInfo.InvariantCulture,
                             "insert into jaarlijksekosten (actief, omschrijving, bedrag, kostenbatenconfiguratieid) values ({0}, '{1}', {2}, {3})", 
                         row[3], Escape(row[4]), row[5], id);
                 DataUtil.Instance.ExecuteSimpleInsert(query);
@@ -74,7 +75,7 @@ namespace Sim4Tree.Database.Bewaren
             foreach (DataRow row in observableTable.Rows)
             {
                 // boomsoortId, diameter, bedrag, kostenbatenconfiguratieid
-                string query = string.Format(
+                string query = string.Format(CultureInfo.InvariantCulture,
                     "insert into stamhoutperboomsoort (boomsoortid, diameter, bedrag, kostenbatenconfiguratieid) values ({0}, '{1}', {2}, {3})",
                     row[1], Escape(row[3]), row[4], id);
                 DataUtil.Instance.ExecuteSimpleInsert(query);
@@ -87,7 +88,7 @@ namespace Sim4Tree.Database.Bewaren
             foreach (DataRow row in observableTable.Rows)
             {
                 // actief, omschrijving, bedrag, eenheid, tijdstip, Tijdstipparameters, opmerkingen, percentage, kostenbatenconfiguratieid
-                string query = string.Format(
+                string query = string.Format(CultureInfo.InvariantCulture,
                             "insert into andereopbrengsten (actief, omschrijving, bedrag, eenheid, tijdstip, Tijdstipparameters, opmerkingen, percentage, kostenbatenconfiguratieid) values ({0}, '{1}', {2}, '{3}', '{4}', '{5}', '{6}', {7}, {8});",
                         row[6], Escape(row[7]), row[8], Escape(row[9]), Escape(row[10]), row[11] is DBNull ? "null" : Escape(row[11]), Escape(row[12]), row[13] is DBNull ? "null" : row[13].ToString(), id);
                 DataUtil.Instance.ExecuteSimpleInsert(query);
