@@ -32,9 +32,13 @@ namespace Sim4Tree.Tests
             return DialogResult.None;
         }
 
-        [Fact]
-        public void N2Forests_FromStep1_AreRenamedAfforestedShownAndDeleted()
+        // A land-use scenario chosen in step 1 steers only the level-1 afforestation: the new stand gets the area asked for.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void N2Forests_FromStep1_AreRenamedAfforestedShownAndDeleted(int scenarioLandUseId)
         {
+            Parameters.ScenarioLandUseId = scenarioLandUseId;
             // A copy of 'Populier' (forest 9, one zone, one stand, its 24 pixels) to change.
             DataUtil.Instance.ExecuteScript("insert into forest values (9, 'Kopie', '', ''); insert into zone values (9, 'Kopie zone', 9); insert into stand values (9, 'Kopie bestand', 9, 9);" +
                 " create temp table t9 as select * from pixel where pxl_forest_id = 1; update t9 set pxl_id = pxl_id + 9000, pxl_forest_id = 9, pxl_zone_id = 9, pxl_stand_id = 9;" +
@@ -94,6 +98,7 @@ namespace Sim4Tree.Tests
             }
             finally
             {
+                Parameters.ScenarioLandUseId = 0;
                 DataUtil.Instance.ExecuteScript("delete from pixel where pxl_forest_id = 9; delete from stand where sta_forest_id = 9; delete from zone where zon_forest_id = 9; delete from forest where for_id = 9;");
                 DataSim4Tree.Instance.Load_Forest_DataTable_Full();
                 DataSim4Tree.Instance.Load_Zone_DataTable_Full();

@@ -76,7 +76,8 @@ namespace Sim4Tree.Classes
         {
             // Voor scenario's met ruimtelijke allocatie: gebruik haalbaarheidsmap
             //--------------------------------------------------------------
-            if (Parameters.ScenarioLandUseId != 0)
+            // Only level 1 follows the map: a level-2 afforestation asks for an area in a new stand.
+            if (Parameters.ScenarioLandUseId != 0 && beslissingsniveau == 1)
             {
                 DataSim4Tree.Instance.SwitchScenarioPixelTable(Parameters.ScenarioLandUseId);
                 string condition_string;
