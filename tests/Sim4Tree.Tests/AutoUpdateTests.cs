@@ -53,7 +53,7 @@ namespace Sim4Tree.Tests
             if (mServer != null) { mServer.Kill(); mServer.WaitForExit(); }
             Directory.Delete(mServerDir, true);
             if (Directory.Exists(Dir + "AutoUpdate")) Directory.Delete(Dir + "AutoUpdate", true);
-            foreach (string file in mZips.Select(z => z + ".txt").Concat(new[] { "Nep_AutoUpdate.exe", "Nep_Sim4Tree.exe", "Nep_Sim4Tree", "gestart.txt" }))
+            foreach (string file in mZips.Select(z => z + ".txt").Concat(new[] { "Nep_AutoUpdate.exe", "Nep_Sim4Tree.exe", "Nep_Sim4Tree", "gestart.txt", "Backup_Database_Sim4Tree_v2_6.backup" }))
                 File.Delete(Dir + file);
             File.WriteAllText(Dir + "config.xml", mConfigXml);
             Config.Instance.ReadConfigFile();
@@ -61,12 +61,12 @@ namespace Sim4Tree.Tests
                 Assert.True(DataUtil.Instance.OpenConnection(Config.Instance.Create_Database_ConnectionString));
         }
 
-        /// <summary>Serves update.xml with this application version and, if asked, the two zips (each holds "zipname.txt") and the new updater.</summary>
-        private void Server(string applicationVersion, bool zips = true)
+        /// <summary>Serves update.xml with this application (and database) version and, if asked, the two zips (each holds "zipname.txt") and the new updater.</summary>
+        private void Server(string applicationVersion, bool zips = true, string databaseVersion = "4.3")
         {
             File.WriteAllText(mServerDir + "/update.xml", "<settings><download_folder>http://127.0.0.1:" + mPort + "</download_folder>" +
                 "<application><latest_version>" + applicationVersion + "</latest_version><latest_zipfile>" + mZips[0] + "</latest_zipfile></application>" +
-                "<database><latest_version>4.3</latest_version><latest_zipfile>" + mZips[1] + "</latest_zipfile></database>" +
+                "<database><latest_version>" + databaseVersion + "</latest_version><latest_zipfile>" + mZips[1] + "</latest_zipfile></database>" +
                 "<autoupdate_application><latest_version>1.2</latest_version><latest_zipfile>" + mZips[2] + "</latest_zipfile></autoupdate_application></settings>");
             if (zips) File.WriteAllText(mServerDir + "/" + mZips[2], "nieuwe updatetool");
             foreach (string zip in zips ? mZips.Take(2) : new string[0])
@@ -215,6 +215,25 @@ namespace Sim4Tree.Tests
             Assert.Equal("nieuwe updatetool", File.ReadAllText(Dir + "Nep_AutoUpdate.exe"));
             Assert.Empty(Directory.GetFiles(Dir + "AutoUpdate"));
             Assert.NotEqual(System.Data.ConnectionState.Open, DataUtil.Instance.Connection.State);
+        }
+
+        /// <summary>The welcome screen offers the database backup of the expected version only when the online database is newer than the local one (4.2), whatever the application version.</summary>
+        [Theory]
+        [InlineData("4.2", false)]
+        [InlineData("4.3", true)]
+        public void Welkom_DatabaseUpdate_AlleenBijEenNieuwereDatabase(string databaseVersion, bool aangeboden)
+        {
+            Server("4.3.0.0", false, databaseVersion);
+            Config.Instance.Autoupdate_CheckForupdates = true;
+            File.WriteAllText(Dir + "Backup_Database_Sim4Tree_v2_6.backup", "");
+            using (Dialogs dialogs = new Dialogs(f => DialogResult.Cancel))
+            using (frmWelkom form = new frmWelkom())
+            {
+                form.Show();
+
+                Assert.True(Wait(() => dialogs.All.Contains("gevonden.")));
+                Assert.Equal(aangeboden, dialogs.All.Contains("Update van de Sim4Tree database gevonden (versie 2.6)."));
+            }
         }
 
         [Fact]

@@ -178,7 +178,7 @@ namespace Sim4Tree.Forms
             // database update is attempted.
             if (AutoUpdateOnlineConfig.Instance.ReadConfigFile(Config.Instance.Autoupdate_UpdateXml, Config.Instance.Autoupdate_ProxyServer) == true)
             {
-                databaseLastestVersion = AutoUpdateOnlineConfig.Instance.Application_Latest_Version;
+                databaseLastestVersion = AutoUpdateOnlineConfig.Instance.Database_Latest_Version;
             }
 
             if (databaseLastestVersion != null && databaseLastestVersion > databaseCurrentVersion)
