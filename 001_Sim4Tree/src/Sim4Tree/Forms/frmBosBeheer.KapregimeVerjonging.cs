@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Linq;
+using System.Data;
 using System.IO.Compression;
 using System.ComponentModel;
 using System.Drawing;
@@ -297,12 +298,18 @@ namespace Sim4Tree.Forms
             mVerjongingMeerdereSoortenDataTable.Columns.Add("Prioriteit", typeof(int));
             if (mSpeciesId == Bebossing.Instance.Bebossing_SpeciesId)
             {
+                // The presets are set on the full species list; a list without exotics takes them
+                // over by species id below.
+                DataTable verjongingMeerdereSoortenDataTable = mVerjongingMeerdereSoortenDataTable;
+                mVerjongingMeerdereSoortenDataTable = DataSim4Tree.Instance.Species_Available_For_Model_DataTable_Ref_Excluding(0, false, false);
+                mVerjongingMeerdereSoortenDataTable.Columns.Add("Selectie", typeof(bool));
+                mVerjongingMeerdereSoortenDataTable.Columns.Add("Prioriteit", typeof(int));
                 // Speciesmanagementscenario BAU.
                 if (Parameters.ScenarioNaam.Contains("BAU management") == true)
                 {
                     // The scenario presets address rows by position, so they depend on the order
-                    // and count of the species table; the fixed indices up to 22 assume at least
-                    // 23 rows, and a shorter table throws IndexOutOfRangeException.
+                    // and count of the full species table; the fixed indices up to 22 assume at
+                    // least 23 rows, and a shorter table throws IndexOutOfRangeException.
                     for (int rowinx = 0; rowinx < mVerjongingMeerdereSoortenDataTable.Rows.Count; rowinx++)
                     {
                         // Fagsyl wordt NIET geselecteerd.
@@ -402,7 +409,13 @@ namespace Sim4Tree.Forms
                     mVerjongingMeerdereSoortenDataTable.Rows[22]["Selectie"] = true;
                     mVerjongingMeerdereSoortenDataTable.Rows[22]["Prioriteit"] = 1;
                 }
-
+                foreach (DataRow row in verjongingMeerdereSoortenDataTable.Rows)
+                {
+                    DataRow preset = mVerjongingMeerdereSoortenDataTable.Select("spc_id = " + row["spc_id"])[0];
+                    row["Selectie"] = preset["Selectie"];
+                    row["Prioriteit"] = preset["Prioriteit"];
+                }
+                mVerjongingMeerdereSoortenDataTable = verjongingMeerdereSoortenDataTable;
             }
             DataUtil.Instance.LoadDataGridView(uxVerjongingMeerdereSoortenDataGridView, mVerjongingMeerdereSoortenDataTable);
             // Grid columns are addressed by position, so this layout assumes the table returns id,
