@@ -303,8 +303,9 @@ namespace Sim4Tree.Forms
 						{
 							// Stands are matched by name between the shapefile's stand column and
 							// sta_name in the results; a stand with no result yields -99 and keeps
-							// a null cell, so it falls outside every class.
-							string mStandName = mRow[mForest_column_name_stands].ToString();
+							// a null cell, so it falls outside every class. Without a stand-name
+							// column (an import may leave it out) no stand is matched.
+							string mStandName = mForest_column_name_stands == "" ? "" : mRow[mForest_column_name_stands].ToString();
 							double mValue = Math.Round(Util.DataUtil.Instance.GetColumnDoubleValue(mStandsData, "sta_name", mStandName, mFocusRegioStatuutFieldName), 2);
 							if (mValue != -99d)
 								mRow[mFocusRegioStatuutFieldName] = mValue;
