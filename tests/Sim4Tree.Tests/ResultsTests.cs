@@ -113,6 +113,15 @@ namespace Sim4Tree.Tests
                 Assert.Equal(species.OrderBy(s => s, StringComparer.Ordinal), species);
                 Assert.Equal(new[] { "2020", "2021 - 2025", "2026 - 2030" }, Column(grid, 0).Take(3));
                 Assert.Equal(area, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value.ToString() == "2026 - 2030").Sum(r => Convert.ToDouble(r.Cells[2].Value)), 6);
+                // A cumulative converted area becomes each species' increment over its own time step before.
+                DataTable omvorming = new DataTable();
+                omvorming.Columns.Add("jaar");
+                omvorming.Columns.Add("spc_name_nl");
+                omvorming.Columns.Add("oppervlakte_omvorming", typeof(double));
+                foreach (object[] row in new[] { new object[] { "2020", "Beuk", 1.0 }, new object[] { "2025", "Beuk", 3.0 }, new object[] { "2020", "Eik", 2.0 }, new object[] { "2025", "Eik", 2.5 } })
+                    omvorming.Rows.Add(row);
+                typeof(frmResultsTable).GetMethod("ZetOppervlakteOmvormingGoed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(results, new object[] { omvorming });
+                Assert.Equal(new[] { 1.0, 2.0, 2.0, 0.5 }, omvorming.Rows.Cast<DataRow>().Select(r => (double)r[2]));
 
                 // Per province: the region column is named after the choice.
                 Get<RadioButton>(results, "uxDataEindresultaatRadioButton").Checked = true;

@@ -92,8 +92,7 @@ namespace Sim4Tree.Forms
                 DataTable lResultDataTable = DataSim4Tree.Instance.ResultsData(Parameters.Beslissingsniveau, Parameters.Model, mSoort, mGroepering, mRegioStatuut, lOrderByString, lEindresultaatJaar, int.MinValue, DataSim4Tree.ResultsData_RegioStatuut_Focus_enum.NotSelected, int.MinValue, false);
 
                 // This has to run before LoadDataGridView so the grid binds the increments and not
-                // the cumulative sums. It assumes the rows come back in the sort order chosen for
-                // them, so the differences are between rows that follow each other in that order.
+                // the cumulative sums.
                 lResultDataTable = this.ZetOppervlakteOmvormingGoed(lResultDataTable);
     
                 DataUtil.Instance.LoadDataGridView(this.uxResultsDataGridView, lResultDataTable);
@@ -120,21 +119,34 @@ namespace Sim4Tree.Forms
         }
         /// <summary>
         /// Turns the cumulative "oppervlakte_omvorming" column into per-row increments. Each row
-        /// gets its own value minus the value of the row above. For example 2.0, 5.5, 5.0 becomes
-        /// 2.0, 3.5, 0. A drop between rows is clamped to 0, never negative. Row 0 keeps its raw
-        /// value. The table is changed in place and the same instance is returned.
+        /// gets its own value minus the value of the nearest row above of the same group (the
+        /// species and/or region columns after jaar), whatever the sort order. For example 2.0,
+        /// 5.5, 5.0 becomes 2.0, 3.5, 0. A drop between rows is clamped to 0, never negative. The
+        /// first row of each group keeps its raw value. The table is changed in place and the same
+        /// instance is returned.
         /// </summary>
         private DataTable ZetOppervlakteOmvormingGoed(DataTable tabel)
         {
             if (tabel.Columns.Contains("oppervlakte_omvorming"))
             {
+                // The species and/or region columns that follow jaar (column 0) make up a row's group.
+                int groepKolommen = mGroepering == DataSim4Tree.ResultsData_Groepering_enum.PerSoortPerRegioStatuut ? 2
+                    : (mGroepering == DataSim4Tree.ResultsData_Groepering_enum.PerSoort || mGroepering == DataSim4Tree.ResultsData_Groepering_enum.PerRegioStatuut) ? 1 : 0;
                 // The loop runs from the last row down to row 1. Each row then subtracts the
-                // still-unchanged cumulative value of the row above. Running it top-down would
+                // still-unchanged cumulative value of a row above. Running it top-down would
                 // subtract an increment that was already converted. Empty or one-row tables are
                 // left untouched.
                 for (int i = tabel.Rows.Count - 1; i > 0; i--)
                 {
                     int index1 = i - 1;
+                    while (index1 >= 0 && Enumerable.Range(1, groepKolommen).Any(k => !Equals(tabel.Rows[index1][k], tabel.Rows[i][k])))
+                    {
+                        index1--;
+                    }
+                    if (index1 < 0)
+                    {
+                        continue;
+                    }
                     float waarde1 = 0;
                     float waarde2 = 0;
                     // Cells that don't parse, such as DBNull, count as 0 because TryParse leaves
