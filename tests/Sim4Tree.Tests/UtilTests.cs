@@ -166,5 +166,14 @@ namespace Sim4Tree.Tests
             Assert.Equal("beuk", grid[1, 0].Value);
             Assert.Equal("1", grid[0, 1].Value);
         }
+
+        // Een leeg veld in een regel houdt zijn plaats, zodat de volgende waarden onder hun eigen kolom blijven.
+        [Fact]
+        public void ConvertListOfStringsToDataTable_HoudtLegeVeldenOpHunPlaats()
+        {
+            System.Data.DataTable tabel = DataUtil.Instance.ConvertListOfStringsToDataTable(new List<string> { "a,b,c", "1,,3\r" }, new[] { ',', '\r', '\n' });
+
+            Assert.Equal(new object[] { "1", "", "3" }, tabel.Rows[0].ItemArray);
+        }
     }
 }

@@ -1402,8 +1402,9 @@ namespace Util_Library
         {
             DataTable dataTable = new DataTable();
 
-            // The first line gives the column names. With RemoveEmptyEntries, separators in a row
-            // collapse, so "a,,c" yields two fields and later values move one column left.
+            // The first line gives the column names; empty names are skipped. In a data line an
+            // empty field keeps its place, so "a,,c" yields three fields; only the line end
+            // (\r, \n) is cut off first.
             foreach (String value in string_list[0].Split(separators, StringSplitOptions.RemoveEmptyEntries))
             {
                 dataTable.Columns.Add(Util.StringToColumnName(value));
@@ -1416,7 +1417,7 @@ namespace Util_Library
             // columns null.
             for (int i = 1; i < string_list.Count; i++)
             {
-                String[] lStrings = string_list[i].Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                String[] lStrings = string_list[i].TrimEnd('\r', '\n').Split(separators, StringSplitOptions.None);
                 if (lStrings.Length > lNumberOfColumns)
                 {
                     int lverschil = lStrings.Length - lNumberOfColumns;

@@ -1584,7 +1584,8 @@ namespace Util_Library
             int rowscount = string_list.Count;
             for (int index = 1; index < rowscount; index++)
             {
-                string[] rowValueArray = string_list[index].Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                // An empty field keeps its place in a data line; only the line end (\r, \n) is cut off first.
+                string[] rowValueArray = string_list[index].TrimEnd('\r', '\n').Split(separators, StringSplitOptions.None);
                 if (rowValueArray.Length > numberOfFirstRowColumnValues)
                 {
                     int numberOfNewColumns = rowValueArray.Length - numberOfFirstRowColumnValues;
